@@ -61,7 +61,7 @@ namespace UserModule_LANRERIX
         __context__.SourceCodeLine = 1415;
         __context__.SourceCodeLine = 1419;
         __context__.SourceCodeLine = 1423;
-        VALUE = (uint)( LONGINTTOFLOAT( __context__ , (long)( _SplusNVRAM.VOLVALCHDB[ CH ] ) ) ) ; 
+        VALUE = (uint)( LONGINTTOFLOAT( __context__ , (int)( _SplusNVRAM.VOLVALCHDB[ CH ] ) ) ) ; 
         __context__.SourceCodeLine = 1426;
         __context__.SourceCodeLine = 1430;
         __context__.SourceCodeLine = 1434;

@@ -1,7 +1,94 @@
+using System;
+using Crestron.Logos.SplusLibrary;
+using Crestron.Logos.SplusObjects;
+
 namespace UserModule_LANRERIX
 {
     public partial class UserModuleClass_LANRERIX : Crestron.Logos.SplusObjects.SplusObject
     {
+        Crestron.Logos.SplusObjects.DigitalInput SEND_DISCOVERY_STRING;
+        Crestron.Logos.SplusObjects.DigitalInput REQ_FIRMWAREINFO;
+        Crestron.Logos.SplusObjects.DigitalInput REQVOLSTATUS;
+        Crestron.Logos.SplusObjects.DigitalInput REQBOARDSERIAL;
+        Crestron.Logos.SplusObjects.DigitalInput POLLALARMCLOCK;
+        InOutArray<DigitalInput> REQ_STATUS;
+        InOutArray<DigitalInput> REQPWRSTATUS;
+        InOutArray<DigitalInput> REQMUTESTATUS;
+        InOutArray<DigitalInput> PWRON;
+        InOutArray<DigitalInput> PWROFF;
+        InOutArray<DigitalInput> PWRTOGGLE;
+        InOutArray<DigitalInput> LEDBLINK;
+        InOutArray<DigitalInput> CHMUTEYES;
+        InOutArray<DigitalInput> CHMUTENO;
+        InOutArray<DigitalInput> CHMUTETOGGLE;
+        InOutArray<DigitalInput> CHVOL_P;
+        InOutArray<DigitalInput> CHVOL_M;
+        InOutArray<DigitalInput> PRESET1;
+        InOutArray<DigitalInput> PRESET2;
+        InOutArray<DigitalInput> PRESET3;
+        InOutArray<DigitalInput> PRESET4;
+        InOutArray<DigitalInput> SAVEPRESET;
+        InOutArray<DigitalInput> REQ_ALARM_STATUS;
+        Crestron.Logos.SplusObjects.DigitalOutput SYSTEMBUSY_FB;
+        Crestron.Logos.SplusObjects.DigitalOutput TXRXBUSY_FB;
+        Crestron.Logos.SplusObjects.DigitalOutput _2CHANOUT_FB;
+        Crestron.Logos.SplusObjects.DigitalOutput _4CHANOUT_FB;
+        Crestron.Logos.SplusObjects.DigitalOutput _8CHANOUT_FB;
+        InOutArray<DigitalOutput> PWRSTATUS_FB;
+        InOutArray<DigitalOutput> MUTESTATUS_FB;
+        InOutArray<DigitalOutput> READY;
+        InOutArray<DigitalOutput> VEXTSTATE;
+        InOutArray<DigitalOutput> PROTVAUXM;
+        InOutArray<DigitalOutput> PROTVAUXP;
+        InOutArray<DigitalOutput> PROTIAVG1;
+        InOutArray<DigitalOutput> PROTIAVG2;
+        InOutArray<DigitalOutput> PRESET1_FB;
+        InOutArray<DigitalOutput> PRESET2_FB;
+        InOutArray<DigitalOutput> PRESET3_FB;
+        InOutArray<DigitalOutput> PRESET4_FB;
+        InOutArray<DigitalOutput> CHANNELDISABLED;
+        Crestron.Logos.SplusObjects.AnalogInput BASEMODULEID;
+        Crestron.Logos.SplusObjects.AnalogOutput INTONEALARM;
+        Crestron.Logos.SplusObjects.AnalogOutput OUTTONEALARM;
+        Crestron.Logos.SplusObjects.AnalogOutput LOADALARM;
+        Crestron.Logos.SplusObjects.AnalogOutput TRASFOPRESENT;
+        InOutArray<AnalogOutput> IMETER1;
+        InOutArray<AnalogOutput> VMETER1;
+        InOutArray<AnalogOutput> IMETER2;
+        InOutArray<AnalogOutput> VMETER2;
+        InOutArray<AnalogOutput> TEMPERATURE;
+        InOutArray<AnalogOutput> IRMS1;
+        InOutArray<AnalogOutput> IRMS2;
+        InOutArray<AnalogOutput> IMPEDANCE1;
+        InOutArray<AnalogOutput> IMPEDANCE2;
+        InOutArray<AnalogOutput> VAUX1;
+        InOutArray<AnalogOutput> VAUX2;
+        InOutArray<AnalogOutput> PROTTEMPERATURE;
+        InOutArray<AnalogOutput> PROTHW_CH1;
+        InOutArray<AnalogOutput> PROTHW_CH2;
+        InOutArray<AnalogOutput> VOL_FB;
+        Crestron.Logos.SplusObjects.StringOutput CONNSTATUS__DOLLAR__;
+        Crestron.Logos.SplusObjects.StringOutput DISCOVERYSTRINGOUT__DOLLAR__;
+        Crestron.Logos.SplusObjects.StringOutput FIRMWAREINFO__DOLLAR__;
+        Crestron.Logos.SplusObjects.StringOutput BOARDSERIAL__DOLLAR__;
+        Crestron.Logos.SplusObjects.StringOutput TX__DOLLAR__;
+        InOutArray<StringOutput> VOLDB__DOLLAR__;
+        Crestron.Logos.SplusObjects.BufferInput RX__DOLLAR__;
+        UShortParameter DEVICEID;
+        
+        const uint PRESET2__DigitalInput__ = 77;
+        const uint PRESET3__DigitalInput__ = 81;
+        const uint PRESET4__DigitalInput__ = 85;
+        const uint SAVEPRESET__DigitalInput__ = 89;
+        const uint REQ_ALARM_STATUS__DigitalInput__ = 93;
+        const uint PROTHW_CH2__AnalogSerialOutput__ = 61;
+        const uint DEVICEID__Parameter__ = 10;
+        
+        SplusNVRAM _SplusNVRAM = null;
+        
+        private Crestron.Logos.SplusObjects.SplusObject.WaitFunction WAITRESPONSE_Callback;
+        private Crestron.Logos.SplusObjects.SplusObject.WaitFunction WAITER_Callback;
+        
         public override void LogosSplusInitialize()
         {
             Crestron.Logos.SplusObjects.SocketInfo __socketinfo__ = new Crestron.Logos.SplusObjects.SocketInfo( 1, this );
