@@ -329,7 +329,7 @@ namespace UserModule_LANRERIX
                         if ( Functions.TestForTrue  ( ( Functions.BoolToInt (NMODULEID == 1))  ) ) 
                             {
                             __context__.SourceCodeLine = 2994;
-                            _SplusNVRAM.STARTADDRESS__DOLLAR__ .UpdateValue ( "\u0007"  ) ; 
+                            _SplusNVRAM.STARTADDRESS__DOLLAR__ .UpdateValue ( "\u0000\u0007\u0010\u0005"  ) ; 
                             }
                         
                         else 

@@ -490,7 +490,7 @@ namespace UserModule_LANRERIX
                                 _SplusNVRAM.VOLVALUECHFLOATREAD[ 1 ] = (uint) ( (((Byte( TOPARSE__DOLLAR__ , (int)( (_SplusNVRAM.POSITION + 9) ) ) << 24) | (Byte( TOPARSE__DOLLAR__ , (int)( (_SplusNVRAM.POSITION + 8) ) ) << 16) | (Byte( TOPARSE__DOLLAR__ , (int)( (_SplusNVRAM.POSITION + 7) ) ) << 8) | Byte( TOPARSE__DOLLAR__ , (int)( (_SplusNVRAM.POSITION + 6) ) ))) ) ; 
                                 __context__.SourceCodeLine = 1855;
                                 __context__.SourceCodeLine = 1858;
-                                _SplusNVRAM.VOLVALCHLONGINTREADDB[ 1 ] = (long) ( FLOATTOLONGINT( __context__ , _SplusNVRAM.VOLVALUECHFLOATREAD[ 1 ] ) ) ; 
+                                _SplusNVRAM.VOLVALCHLONGINTREADDB[ 1 ] = (uint) ( FLOATTOLONGINT( __context__ , _SplusNVRAM.VOLVALUECHFLOATREAD[ 1 ] ) ) ; 
                                 __context__.SourceCodeLine = 1859;
                                 _SplusNVRAM.VOLVALCHDB[ 1 ] = (int) ( _SplusNVRAM.VOLVALCHLONGINTREADDB[ 1 ] ) ; 
                                 __context__.SourceCodeLine = 1860;
@@ -518,7 +518,7 @@ namespace UserModule_LANRERIX
                                     _SplusNVRAM.VOLVALUECHFLOATREAD[ 2 ] = (uint) ( (((Byte( TOPARSE__DOLLAR__ , (int)( (_SplusNVRAM.POSITION + 9) ) ) << 24) | (Byte( TOPARSE__DOLLAR__ , (int)( (_SplusNVRAM.POSITION + 8) ) ) << 16) | (Byte( TOPARSE__DOLLAR__ , (int)( (_SplusNVRAM.POSITION + 7) ) ) << 8) | Byte( TOPARSE__DOLLAR__ , (int)( (_SplusNVRAM.POSITION + 6) ) ))) ) ; 
                                     __context__.SourceCodeLine = 1880;
                                     __context__.SourceCodeLine = 1883;
-                                    _SplusNVRAM.VOLVALCHLONGINTREADDB[ 2 ] = (long) ( FLOATTOLONGINT( __context__ , _SplusNVRAM.VOLVALUECHFLOATREAD[ 2 ] ) ) ; 
+                                    _SplusNVRAM.VOLVALCHLONGINTREADDB[ 2 ] = (uint) ( FLOATTOLONGINT( __context__ , _SplusNVRAM.VOLVALUECHFLOATREAD[ 2 ] ) ) ; 
                                     __context__.SourceCodeLine = 1884;
                                     _SplusNVRAM.VOLVALCHDB[ 2 ] = (int) ( _SplusNVRAM.VOLVALCHLONGINTREADDB[ 2 ] ) ; 
                                     __context__.SourceCodeLine = 1886;
@@ -546,7 +546,7 @@ namespace UserModule_LANRERIX
                                         _SplusNVRAM.VOLVALUECHFLOATREAD[ 3 ] = (uint) ( (((Byte( TOPARSE__DOLLAR__ , (int)( (_SplusNVRAM.POSITION + 9) ) ) << 24) | (Byte( TOPARSE__DOLLAR__ , (int)( (_SplusNVRAM.POSITION + 8) ) ) << 16) | (Byte( TOPARSE__DOLLAR__ , (int)( (_SplusNVRAM.POSITION + 7) ) ) << 8) | Byte( TOPARSE__DOLLAR__ , (int)( (_SplusNVRAM.POSITION + 6) ) ))) ) ; 
                                         __context__.SourceCodeLine = 1907;
                                         __context__.SourceCodeLine = 1910;
-                                        _SplusNVRAM.VOLVALCHLONGINTREADDB[ 3 ] = (long) ( FLOATTOLONGINT( __context__ , _SplusNVRAM.VOLVALUECHFLOATREAD[ 3 ] ) ) ; 
+                                        _SplusNVRAM.VOLVALCHLONGINTREADDB[ 3 ] = (uint) ( FLOATTOLONGINT( __context__ , _SplusNVRAM.VOLVALUECHFLOATREAD[ 3 ] ) ) ; 
                                         __context__.SourceCodeLine = 1911;
                                         _SplusNVRAM.VOLVALCHDB[ 3 ] = (int) ( _SplusNVRAM.VOLVALCHLONGINTREADDB[ 3 ] ) ; 
                                         __context__.SourceCodeLine = 1913;
@@ -574,7 +574,7 @@ namespace UserModule_LANRERIX
                                             _SplusNVRAM.VOLVALUECHFLOATREAD[ 4 ] = (uint) ( (((Byte( TOPARSE__DOLLAR__ , (int)( (_SplusNVRAM.POSITION + 9) ) ) << 24) | (Byte( TOPARSE__DOLLAR__ , (int)( (_SplusNVRAM.POSITION + 8) ) ) << 16) | (Byte( TOPARSE__DOLLAR__ , (int)( (_SplusNVRAM.POSITION + 7) ) ) << 8) | Byte( TOPARSE__DOLLAR__ , (int)( (_SplusNVRAM.POSITION + 6) ) ))) ) ; 
                                             __context__.SourceCodeLine = 1934;
                                             __context__.SourceCodeLine = 1937;
-                                            _SplusNVRAM.VOLVALCHLONGINTREADDB[ 4 ] = (long) ( FLOATTOLONGINT( __context__ , _SplusNVRAM.VOLVALUECHFLOATREAD[ 4 ] ) ) ; 
+                                            _SplusNVRAM.VOLVALCHLONGINTREADDB[ 4 ] = (uint) ( FLOATTOLONGINT( __context__ , _SplusNVRAM.VOLVALUECHFLOATREAD[ 4 ] ) ) ; 
                                             __context__.SourceCodeLine = 1938;
                                             _SplusNVRAM.VOLVALCHDB[ 4 ] = (int) ( _SplusNVRAM.VOLVALCHLONGINTREADDB[ 4 ] ) ; 
                                             __context__.SourceCodeLine = 1940;
@@ -602,7 +602,7 @@ namespace UserModule_LANRERIX
                                                 _SplusNVRAM.VOLVALUECHFLOATREAD[ 5 ] = (uint) ( (((Byte( TOPARSE__DOLLAR__ , (int)( (_SplusNVRAM.POSITION + 9) ) ) << 24) | (Byte( TOPARSE__DOLLAR__ , (int)( (_SplusNVRAM.POSITION + 8) ) ) << 16) | (Byte( TOPARSE__DOLLAR__ , (int)( (_SplusNVRAM.POSITION + 7) ) ) << 8) | Byte( TOPARSE__DOLLAR__ , (int)( (_SplusNVRAM.POSITION + 6) ) ))) ) ; 
                                                 __context__.SourceCodeLine = 1960;
                                                 __context__.SourceCodeLine = 1963;
-                                                _SplusNVRAM.VOLVALCHLONGINTREADDB[ 5 ] = (long) ( FLOATTOLONGINT( __context__ , _SplusNVRAM.VOLVALUECHFLOATREAD[ 5 ] ) ) ; 
+                                                _SplusNVRAM.VOLVALCHLONGINTREADDB[ 5 ] = (uint) ( FLOATTOLONGINT( __context__ , _SplusNVRAM.VOLVALUECHFLOATREAD[ 5 ] ) ) ; 
                                                 __context__.SourceCodeLine = 1964;
                                                 _SplusNVRAM.VOLVALCHDB[ 5 ] = (int) ( _SplusNVRAM.VOLVALCHLONGINTREADDB[ 5 ] ) ; 
                                                 __context__.SourceCodeLine = 1966;
@@ -630,7 +630,7 @@ namespace UserModule_LANRERIX
                                                     _SplusNVRAM.VOLVALUECHFLOATREAD[ 6 ] = (uint) ( (((Byte( TOPARSE__DOLLAR__ , (int)( (_SplusNVRAM.POSITION + 9) ) ) << 24) | (Byte( TOPARSE__DOLLAR__ , (int)( (_SplusNVRAM.POSITION + 8) ) ) << 16) | (Byte( TOPARSE__DOLLAR__ , (int)( (_SplusNVRAM.POSITION + 7) ) ) << 8) | Byte( TOPARSE__DOLLAR__ , (int)( (_SplusNVRAM.POSITION + 6) ) ))) ) ; 
                                                     __context__.SourceCodeLine = 1986;
                                                     __context__.SourceCodeLine = 1989;
-                                                    _SplusNVRAM.VOLVALCHLONGINTREADDB[ 6 ] = (long) ( FLOATTOLONGINT( __context__ , _SplusNVRAM.VOLVALUECHFLOATREAD[ 6 ] ) ) ; 
+                                                    _SplusNVRAM.VOLVALCHLONGINTREADDB[ 6 ] = (uint) ( FLOATTOLONGINT( __context__ , _SplusNVRAM.VOLVALUECHFLOATREAD[ 6 ] ) ) ; 
                                                     __context__.SourceCodeLine = 1990;
                                                     _SplusNVRAM.VOLVALCHDB[ 6 ] = (int) ( _SplusNVRAM.VOLVALCHLONGINTREADDB[ 6 ] ) ; 
                                                     __context__.SourceCodeLine = 1992;
@@ -658,7 +658,7 @@ namespace UserModule_LANRERIX
                                                         _SplusNVRAM.VOLVALUECHFLOATREAD[ 7 ] = (uint) ( (((Byte( TOPARSE__DOLLAR__ , (int)( (_SplusNVRAM.POSITION + 9) ) ) << 24) | (Byte( TOPARSE__DOLLAR__ , (int)( (_SplusNVRAM.POSITION + 8) ) ) << 16) | (Byte( TOPARSE__DOLLAR__ , (int)( (_SplusNVRAM.POSITION + 7) ) ) << 8) | Byte( TOPARSE__DOLLAR__ , (int)( (_SplusNVRAM.POSITION + 6) ) ))) ) ; 
                                                         __context__.SourceCodeLine = 2013;
                                                         __context__.SourceCodeLine = 2016;
-                                                        _SplusNVRAM.VOLVALCHLONGINTREADDB[ 7 ] = (long) ( FLOATTOLONGINT( __context__ , _SplusNVRAM.VOLVALUECHFLOATREAD[ 7 ] ) ) ; 
+                                                        _SplusNVRAM.VOLVALCHLONGINTREADDB[ 7 ] = (uint) ( FLOATTOLONGINT( __context__ , _SplusNVRAM.VOLVALUECHFLOATREAD[ 7 ] ) ) ; 
                                                         __context__.SourceCodeLine = 2017;
                                                         _SplusNVRAM.VOLVALCHDB[ 7 ] = (int) ( _SplusNVRAM.VOLVALCHLONGINTREADDB[ 7 ] ) ; 
                                                         __context__.SourceCodeLine = 2019;
@@ -686,7 +686,7 @@ namespace UserModule_LANRERIX
                                                             _SplusNVRAM.VOLVALUECHFLOATREAD[ 8 ] = (uint) ( (((Byte( TOPARSE__DOLLAR__ , (int)( (_SplusNVRAM.POSITION + 9) ) ) << 24) | (Byte( TOPARSE__DOLLAR__ , (int)( (_SplusNVRAM.POSITION + 8) ) ) << 16) | (Byte( TOPARSE__DOLLAR__ , (int)( (_SplusNVRAM.POSITION + 7) ) ) << 8) | Byte( TOPARSE__DOLLAR__ , (int)( (_SplusNVRAM.POSITION + 6) ) ))) ) ; 
                                                             __context__.SourceCodeLine = 2040;
                                                             __context__.SourceCodeLine = 2043;
-                                                            _SplusNVRAM.VOLVALCHLONGINTREADDB[ 8 ] = (long) ( FLOATTOLONGINT( __context__ , _SplusNVRAM.VOLVALUECHFLOATREAD[ 8 ] ) ) ; 
+                                                            _SplusNVRAM.VOLVALCHLONGINTREADDB[ 8 ] = (uint) ( FLOATTOLONGINT( __context__ , _SplusNVRAM.VOLVALUECHFLOATREAD[ 8 ] ) ) ; 
                                                             __context__.SourceCodeLine = 2044;
                                                             _SplusNVRAM.VOLVALCHDB[ 8 ] = (int) ( _SplusNVRAM.VOLVALCHLONGINTREADDB[ 8 ] ) ; 
                                                             __context__.SourceCodeLine = 2046;
@@ -1024,7 +1024,7 @@ namespace UserModule_LANRERIX
                     else 
                         {
                         __context__.SourceCodeLine = 2395;
-                        if ( Functions.TestForTrue  ( Functions.Find( "" , TOPARSE__DOLLAR__ , (int)11 )))  
+                        if ( Functions.TestForTrue  ( Functions.Find( "\0\u0003\0\u0005" + "\u0080\0" , TOPARSE__DOLLAR__ , (int)11 )))  
                             { 
                             __context__.SourceCodeLine = 2397;
                             POSIZIONE = (ushort) ( Functions.Find( "\0" , TOPARSE__DOLLAR__ , (int)18 ) ) ; 
@@ -1058,7 +1058,7 @@ namespace UserModule_LANRERIX
                             else 
                                 {
                                 __context__.SourceCodeLine = 2407;
-                                if ( Functions.TestForTrue  ( Functions.BoolToInt ( Functions.TestForTrue( Functions.BoolToInt ( Functions.TestForTrue( Functions.BoolToInt ( Functions.TestForTrue( Functions.Find( "" , TOPARSE__DOLLAR__ , (int)11 )) || Functions.TestForTrue( Functions.Find( "" , TOPARSE__DOLLAR__ , (int)11 )) ) ) || Functions.TestForTrue( Functions.Find( "" , TOPARSE__DOLLAR__ , (int)11 )) ) ) || Functions.TestForTrue( Functions.Find( "" , TOPARSE__DOLLAR__ , (int)11 )) ) ))  
+                                if ( Functions.TestForTrue  ( Functions.BoolToInt ( Functions.TestForTrue( Functions.BoolToInt ( Functions.TestForTrue( Functions.BoolToInt ( Functions.TestForTrue( Functions.Find( "\0\u0005\0\u0005\u001c\0" , TOPARSE__DOLLAR__ , (int)11 )) || Functions.TestForTrue( Functions.Find( "\0\u0005\u0010\u0005\u001c\0" , TOPARSE__DOLLAR__ , (int)11 )) ) ) || Functions.TestForTrue( Functions.Find( "\0\u0005\u0020\u0005\u001c\0" , TOPARSE__DOLLAR__ , (int)11 )) ) ) || Functions.TestForTrue( Functions.Find( "\0\u0005\u0030\u0005\u001c\0" , TOPARSE__DOLLAR__ , (int)11 )) ) ))  
                                     { 
                                     __context__.SourceCodeLine = 2412;
                                     POSIZIONE = (ushort) ( 18 ) ; 
@@ -1113,7 +1113,7 @@ namespace UserModule_LANRERIX
                                 else 
                                     {
                                     __context__.SourceCodeLine = 2454;
-                                    if ( Functions.TestForTrue  ( Functions.BoolToInt ( Functions.TestForTrue( Functions.BoolToInt ( Functions.TestForTrue( Functions.BoolToInt ( Functions.TestForTrue( Functions.Find( "" , TOPARSE__DOLLAR__ , (int)10 )) || Functions.TestForTrue( Functions.Find( "" , TOPARSE__DOLLAR__ , (int)10 )) ) ) || Functions.TestForTrue( Functions.Find( "RP" + "\0" + "$" + "\x05" + "\x01" + "\0" , TOPARSE__DOLLAR__ , (int)10 )) ) ) || Functions.TestForTrue( Functions.Find( "RP" + "\0" + "4" + "\x05" + "\x01" + "\0" , TOPARSE__DOLLAR__ , (int)10 )) ) ))  
+                                    if ( Functions.TestForTrue  ( Functions.BoolToInt ( Functions.TestForTrue( Functions.BoolToInt ( Functions.TestForTrue( Functions.BoolToInt ( Functions.TestForTrue( Functions.Find( "RP\0\u0004\u0005\u0001\0" , TOPARSE__DOLLAR__ , (int)10 )) || Functions.TestForTrue( Functions.Find( "RP\0\u0014\u0005\u0001\0" , TOPARSE__DOLLAR__ , (int)10 )) ) ) || Functions.TestForTrue( Functions.Find( "RP" + "\0" + "$" + "\x05" + "\x01" + "\0" , TOPARSE__DOLLAR__ , (int)10 )) ) ) || Functions.TestForTrue( Functions.Find( "RP" + "\0" + "4" + "\x05" + "\x01" + "\0" , TOPARSE__DOLLAR__ , (int)10 )) ) ))  
                                         { 
                                         __context__.SourceCodeLine = 2459;
                                         POSIZIONE = (ushort) ( 18 ) ; 
@@ -1136,7 +1136,7 @@ namespace UserModule_LANRERIX
                                     else 
                                         {
                                         __context__.SourceCodeLine = 2467;
-                                        if ( Functions.TestForTrue  ( Functions.BoolToInt ( Functions.TestForTrue( Functions.BoolToInt ( Functions.TestForTrue( Functions.BoolToInt ( Functions.TestForTrue( Functions.Find( "" , TOPARSE__DOLLAR__ , (int)10 )) || Functions.TestForTrue( Functions.Find( "" , TOPARSE__DOLLAR__ , (int)10 )) ) ) || Functions.TestForTrue( Functions.Find( "" , TOPARSE__DOLLAR__ , (int)10 )) ) ) || Functions.TestForTrue( Functions.Find( "" , TOPARSE__DOLLAR__ , (int)10 )) ) ))  
+                                        if ( Functions.TestForTrue  ( Functions.BoolToInt ( Functions.TestForTrue( Functions.BoolToInt ( Functions.TestForTrue( Functions.BoolToInt ( Functions.TestForTrue( Functions.Find( "R\0\u0007\0\u0005\u0001\0" , TOPARSE__DOLLAR__ , (int)10 )) || Functions.TestForTrue( Functions.Find( "R\0\u0007\u0010\u0005\u0001\0" , TOPARSE__DOLLAR__ , (int)10 )) ) ) || Functions.TestForTrue( Functions.Find( "R\0\u0007\u0020\u0005\u0001\0" , TOPARSE__DOLLAR__ , (int)10 )) ) ) || Functions.TestForTrue( Functions.Find( "R\0\u0007\u0030\u0005\u0001\0" , TOPARSE__DOLLAR__ , (int)10 )) ) ))  
                                             { 
                                             __context__.SourceCodeLine = 2472;
                                             POSIZIONE = (ushort) ( 18 ) ; 

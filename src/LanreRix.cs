@@ -312,6 +312,13 @@ namespace UserModule_LANRERIX
         
         }
         
+    private ushort CONVERTCHANNELTOMODULE (  SplusExecutionContext __context__, ushort CHANNEL ) 
+        { 
+        __context__.SourceCodeLine = 1149;
+        return (ushort)( BASEMODULEID.UshortValue + ( ( CHANNEL - 1 ) / 2 ) ) ; 
+        
+        }
+        
     private void PRESETDISPLAY (  SplusExecutionContext __context__, ushort ACTIVEPRES , ushort MODULE ) 
         { 
         ushort CONTADOR = 0;

@@ -30,7 +30,7 @@ namespace UserModule_LANRERIX
                 if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( VAR == 1 ))  ) ) 
                     { 
                     __context__.SourceCodeLine = 2513;
-                    _SplusNVRAM.STARTADDRESS__DOLLAR__  .UpdateValue ( ""  ) ; 
+                    _SplusNVRAM.STARTADDRESS__DOLLAR__  .UpdateValue ( "\0\u0005\u0010\u0005"  ) ; 
                     } 
                 
                 else 
@@ -151,7 +151,7 @@ namespace UserModule_LANRERIX
             if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( _SplusNVRAM.IN_PROGRESS == 0 ))  ) ) 
                 {
                 __context__.SourceCodeLine = 2601;
-                SENDALARMREQUEST (  __context__ , (ushort)( _SplusNVRAM.PARAMETERSTFRB[ J ] ), (ushort)( 37 ), (ushort)( J )) ; 
+                SENDALARMREQUEST (  __context__ , ( _SplusNVRAM.PARAMETERSTFRB[ J ] ), (ushort)( 37 ), (ushort)( J )) ; 
                 }
             
             __context__.SourceCodeLine = 2602;
@@ -178,7 +178,7 @@ namespace UserModule_LANRERIX
             if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( _SplusNVRAM.IN_PROGRESS == 0 ))  ) ) 
                 {
                 __context__.SourceCodeLine = 2618;
-                SENDALARMREQUEST (  __context__ , (ushort)( _SplusNVRAM.PARAMETERSPTDETECTVOUTRB[ J ] ), (ushort)( 39 ), (ushort)( J )) ; 
+                SENDALARMREQUEST (  __context__ , ( _SplusNVRAM.PARAMETERSPTDETECTVOUTRB[ J ] ), (ushort)( 39 ), (ushort)( J )) ; 
                 }
             
             __context__.SourceCodeLine = 2619;
@@ -205,7 +205,7 @@ namespace UserModule_LANRERIX
             if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( _SplusNVRAM.IN_PROGRESS == 0 ))  ) ) 
                 {
                 __context__.SourceCodeLine = 2634;
-                SENDALARMREQUEST (  __context__ , (ushort)( _SplusNVRAM.PARAMETERSPTDETECTIOUTRB[ J ] ), (ushort)( 48 ), (ushort)( J )) ; 
+                SENDALARMREQUEST (  __context__ , ( _SplusNVRAM.PARAMETERSPTDETECTIOUTRB[ J ] ), (ushort)( 48 ), (ushort)( J )) ; 
                 }
             
             __context__.SourceCodeLine = 2635;
@@ -232,7 +232,7 @@ namespace UserModule_LANRERIX
             if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( _SplusNVRAM.IN_PROGRESS == 0 ))  ) ) 
                 {
                 __context__.SourceCodeLine = 2649;
-                SENDALARMREQUEST (  __context__ , (ushort)( _SplusNVRAM.PARAMETERSPTDETECTVINRB[ J ] ), (ushort)( 51 ), (ushort)( J )) ; 
+                SENDALARMREQUEST (  __context__ , ( _SplusNVRAM.PARAMETERSPTDETECTVINRB[ J ] ), (ushort)( 51 ), (ushort)( J )) ; 
                 }
             
             __context__.SourceCodeLine = 2650;
@@ -330,7 +330,7 @@ namespace UserModule_LANRERIX
                     if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( BASEMODULEID  .UshortValue == 1 ))  ) ) 
                         { 
                         __context__.SourceCodeLine = 2708;
-                        _SplusNVRAM.STARTADDRESS__DOLLAR__  .UpdateValue ( ""  ) ; 
+                        _SplusNVRAM.STARTADDRESS__DOLLAR__  .UpdateValue ( "\0\u0003\u0010\u0005"  ) ; 
                         } 
                     
                     else 
@@ -441,7 +441,7 @@ namespace UserModule_LANRERIX
                     if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( BASEMODULEID  .UshortValue == 1 ))  ) ) 
                         { 
                         __context__.SourceCodeLine = 2754;
-                        _SplusNVRAM.STARTADDRESS__DOLLAR__  .UpdateValue ( ""  ) ; 
+                        _SplusNVRAM.STARTADDRESS__DOLLAR__  .UpdateValue ( "\0\u0008\u0010\u0005"  ) ; 
                         } 
                     
                     else 

@@ -11,6 +11,333 @@ namespace UserModule_LANRERIX
 {
     public partial class UserModuleClass_LANRERIX : SplusObject
     {
+        private object CHVOL_P_OnPush_14 ( Object __EventInfo__ )
+        {
+            SignalEventArgs __SignalEventArg__ = (SignalEventArgs)__EventInfo__;
+            try
+            {
+                SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
+                ushort __FN_CH_NORMIDX = 0;
+                ushort __FN_MODULE = 0;
+                
+                
+                __context__.SourceCodeLine = 3401;
+                __context__.SourceCodeLine = 3407;
+                if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( _SplusNVRAM.IN_PROGRESS == 0 ) )  ) ) 
+                    { 
+                    __context__.SourceCodeLine = 3409;
+                    _SplusNVRAM.IN_PROGRESS = (ushort) ( 1 ) ; 
+                    __context__.SourceCodeLine = 3410;
+                    
+                    __context__.SourceCodeLine = 3414;
+                    __FN_CH_NORMIDX = (ushort) ( Functions.GetLastModifiedArrayIndex( __SignalEventArg__ ) ) ; 
+                    __context__.SourceCodeLine = 3416;
+                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( _SplusNVRAM.INPUTENABLED[ __FN_CH_NORMIDX ] == 0 ) )  ) ) 
+                        { 
+                        __context__.SourceCodeLine = 3418;
+                        _SplusNVRAM.IN_PROGRESS = (ushort) ( 0 ) ; 
+                        __context__.SourceCodeLine = 3419;
+                        SYSTEMBUSY_FB  .Value = (ushort) ( _SplusNVRAM.IN_PROGRESS ) ; 
+                        __context__.SourceCodeLine = 3420;
+                        MakeString ( VOLDB__DOLLAR__ [ __FN_CH_NORMIDX], "Not Present") ; 
+                        __context__.SourceCodeLine = 3422;
+                        Functions.TerminateEvent ( ) ; 
+                        } 
+                    
+                    __context__.SourceCodeLine = 3427;
+                    __FN_MODULE = (ushort) ( CONVERTCHANNELTOMODULE( __context__ , __FN_CH_NORMIDX ) ) ; 
+                    __context__.SourceCodeLine = 3430;
+                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( _SplusNVRAM.IN_PROGRESS == 1 ) )  ) ) 
+                        { 
+                        __context__.SourceCodeLine = 3433;
+                        _SplusNVRAM.RCVDID = (ushort) ( __FN_MODULE ) ; 
+                        __context__.SourceCodeLine = 3435;
+                        if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( _SplusNVRAM.VOLVALCHDB[ __FN_CH_NORMIDX ] < 6 ) )  ) ) 
+                            { 
+                            __context__.SourceCodeLine = 3438;
+                            if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( MUTESTATUS_FB[ __FN_CH_NORMIDX ]  .Value == 1 ) )  ) ) 
+                                { 
+                                __context__.SourceCodeLine = 3440;
+                                _SplusNVRAM.COMMANDTYPE = (ushort) ( 87 ) ; 
+                                __context__.SourceCodeLine = 3442;
+                                if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( __FN_MODULE == 0 ) )  ) ) 
+                                    {
+                                    __context__.SourceCodeLine = 3443;
+                                    _SplusNVRAM.STARTADDRESS__DOLLAR__  .UpdateValue ( "\x00\x07\x00\x05"  ) ;
+                                    }
+                                
+                                else 
+                                    {
+                                    __context__.SourceCodeLine = 3444;
+                                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( __FN_MODULE == 1 ) )  ) ) 
+                                        {
+                                        __context__.SourceCodeLine = 3445;
+                                        _SplusNVRAM.STARTADDRESS__DOLLAR__  .UpdateValue ( "\u0000\u0007\u0010\u0005"  ) ;
+                                        }
+                                    
+                                    else 
+                                        {
+                                        __context__.SourceCodeLine = 3446;
+                                        if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( __FN_MODULE == 2 ) )  ) ) 
+                                            {
+                                            __context__.SourceCodeLine = 3447;
+                                            _SplusNVRAM.STARTADDRESS__DOLLAR__  .UpdateValue ( "\x00\x07\x20\x05"  ) ;
+                                            }
+                                        
+                                        else 
+                                            {
+                                            __context__.SourceCodeLine = 3448;
+                                            if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( __FN_MODULE == 3 ) )  ) ) 
+                                                {
+                                                __context__.SourceCodeLine = 3449;
+                                                _SplusNVRAM.STARTADDRESS__DOLLAR__  .UpdateValue ( "\x00\x07\x30\x05"  ) ;
+                                                }
+                                            
+                                            }
+                                        
+                                        }
+                                    
+                                    }
+                                
+                                __context__.SourceCodeLine = 3451;
+                                _SplusNVRAM.SIZE__DOLLAR__  .UpdateValue ( Functions.Chr (  (int) ( 1 ) ) + "\x00"  ) ; 
+                                __context__.SourceCodeLine = 3452;
+                                _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( "\x00"  ) ; 
+                                __context__.SourceCodeLine = 3454;
+                                SEND ( __context__  ) ; 
+                                __context__.SourceCodeLine = 3455;
+                                MUTESTATUS_FB [ __FN_CH_NORMIDX]  .Value = (ushort) ( 0 ) ; 
+                                __context__.SourceCodeLine = 3456;
+                                Functions.Delay (  (int) ( 20 ) ) ; 
+                                } 
+                            
+                            __context__.SourceCodeLine = 3461;
+                            _SplusNVRAM.COMMANDTYPE = (ushort) ( 87 ) ; 
+                            __context__.SourceCodeLine = 3464;
+                            _SplusNVRAM.STARTADDRESS__DOLLAR__  .UpdateValue ( GETDSPSAFEADDRESS( __context__ , __FN_MODULE )  ) ; 
+                            __context__.SourceCodeLine = 3466;
+                            _SplusNVRAM.VOLVALCHDB[ __FN_CH_NORMIDX ]    = (short) ( _SplusNVRAM.VOLVALCHDB[ __FN_CH_NORMIDX ] + 1 ) ; 
+                            __context__.SourceCodeLine = 3467;
+                            _SplusNVRAM.VOLVALCH[ __FN_CH_NORMIDX ]    = (int) ( DBTOLONGINT( __context__ , (short)( _SplusNVRAM.VOLVALCHDB[ __FN_CH_NORMIDX ] ) ) ) ; 
+                            __context__.SourceCodeLine = 3469;
+                            
+                            __context__.SourceCodeLine = 3474;
+                            _SplusNVRAM.SIZE__DOLLAR__  .UpdateValue ( "\x06\x00"  ) ; 
+                            __context__.SourceCodeLine = 3476;
+                            switch ((int)__FN_CH_NORMIDX)
+                            
+                                { 
+                                case 1 : 
+                                    
+                                    {
+                                    __context__.SourceCodeLine = 3480;
+                                    _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( _SplusNVRAM.STARTADDRESSVOLUMECH1__DOLLAR__ [ _SplusNVRAM.ACTIVEPRESET[ (int)( __FN_MODULE + 1 ) ] ] + SERIALIZE( __context__ , (uint)( _SplusNVRAM.VOLVALCH[ __FN_CH_NORMIDX ] )  )  ) ;
+                                    
+                                    }
+                                    
+                                    break ; 
+                                case 2 : 
+                                    
+                                    {
+                                    __context__.SourceCodeLine = 3484;
+                                    _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( _SplusNVRAM.STARTADDRESSVOLUMECH2__DOLLAR__ [ _SplusNVRAM.ACTIVEPRESET[ (int)( __FN_MODULE + 1 ) ] ] + SERIALIZE( __context__ , (uint)( _SplusNVRAM.VOLVALCH[ __FN_CH_NORMIDX ] )  )  ) ;
+                                    
+                                    }
+                                    
+                                    break ; 
+                                case 3 : 
+                                    
+                                    {
+                                    __context__.SourceCodeLine = 3488;
+                                    _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( _SplusNVRAM.STARTADDRESSVOLUMECH3__DOLLAR__ [ _SplusNVRAM.ACTIVEPRESET[ (int)( __FN_MODULE + 1 ) ] ] + SERIALIZE( __context__ , (uint)( _SplusNVRAM.VOLVALCH[ __FN_CH_NORMIDX ] )  )  ) ;
+                                    
+                                    }
+                                    
+                                    break ; 
+                                case 4 : 
+                                    
+                                    {
+                                    __context__.SourceCodeLine = 3492;
+                                    _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( _SplusNVRAM.STARTADDRESSVOLUMECH4__DOLLAR__ [ _SplusNVRAM.ACTIVEPRESET[ (int)( __FN_MODULE + 1 ) ] ] + SERIALIZE( __context__ , (uint)( _SplusNVRAM.VOLVALCH[ __FN_CH_NORMIDX ] )  )  ) ;
+                                    
+                                    }
+                                    
+                                    break ; 
+                                case 5 : 
+                                    
+                                    {
+                                    __context__.SourceCodeLine = 3496;
+                                    _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( _SplusNVRAM.STARTADDRESSVOLUMECH5__DOLLAR__ [ _SplusNVRAM.ACTIVEPRESET[ (int)( __FN_MODULE + 1 ) ] ] + SERIALIZE( __context__ , (uint)( _SplusNVRAM.VOLVALCH[ __FN_CH_NORMIDX ] )  )  ) ;
+                                    
+                                    }
+                                    
+                                    break ; 
+                                case 6 : 
+                                    
+                                    {
+                                    __context__.SourceCodeLine = 3500;
+                                    _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( _SplusNVRAM.STARTADDRESSVOLUMECH6__DOLLAR__ [ _SplusNVRAM.ACTIVEPRESET[ (int)( __FN_MODULE + 1 ) ] ] + SERIALIZE( __context__ , (uint)( _SplusNVRAM.VOLVALCH[ __FN_CH_NORMIDX ] )  )  ) ;
+                                    
+                                    }
+                                    
+                                    break ; 
+                                case 7 : 
+                                    
+                                    {
+                                    __context__.SourceCodeLine = 3504;
+                                    _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( _SplusNVRAM.STARTADDRESSVOLUMECH7__DOLLAR__ [ _SplusNVRAM.ACTIVEPRESET[ (int)( __FN_MODULE + 1 ) ] ] + SERIALIZE( __context__ , (uint)( _SplusNVRAM.VOLVALCH[ __FN_CH_NORMIDX ] )  )  ) ;
+                                    
+                                    }
+                                    
+                                    break ; 
+                                case 8 : 
+                                    
+                                    {
+                                    __context__.SourceCodeLine = 3508;
+                                    _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( _SplusNVRAM.STARTADDRESSVOLUMECH8__DOLLAR__ [ _SplusNVRAM.ACTIVEPRESET[ (int)( __FN_MODULE + 1 ) ] ] + SERIALIZE( __context__ , (uint)( _SplusNVRAM.VOLVALCH[ __FN_CH_NORMIDX ] )  )  ) ;
+                                    
+                                    }
+                                    
+                                    break ; 
+                                
+                                } 
+                            
+                            
+                            __context__.SourceCodeLine = 3512;
+                            
+                            __context__.SourceCodeLine = 3520;
+                            SEND ( __context__  ) ; 
+                            __context__.SourceCodeLine = 3525;
+                            VOLDISPLAY( __context__ , __FN_CH_NORMIDX, __FN_MODULE) ; 
+                            __context__.SourceCodeLine = 3527;
+                            Functions.Delay (  (int) ( 30 ) ) ; 
+                            __context__.SourceCodeLine = 3529;
+                            _SplusNVRAM.COMMANDTYPE = (ushort) ( 87 ) ; 
+                            __context__.SourceCodeLine = 3530;
+                            _SplusNVRAM.STARTADDRESS__DOLLAR__  .UpdateValue ( GETDSPSAFEADDRESS( __context__ , __FN_MODULE )  ) ; 
+                            __context__.SourceCodeLine = 3531;
+                            _SplusNVRAM.SIZE__DOLLAR__  .UpdateValue ( "\x06\x00"  ) ; 
+                            __context__.SourceCodeLine = 3533;
+                            while ( Functions.TestForTrue  ( ( Functions.BoolToInt (Functions.TestForTrue  ( ( Functions.BoolToInt ( _SplusNVRAM.VOLVALCHDB[ __FN_CH_NORMIDX ] < 6 ) )  ) && Functions.TestForTrue  ( ( Functions.BoolToInt ( CHVOL_P[ __FN_CH_NORMIDX ]  .Value == 1 ) )  ) ) )  ) ) 
+                                { 
+                                __context__.SourceCodeLine = 3535;
+                                _SplusNVRAM.VOLVALCHDB[ __FN_CH_NORMIDX ]    = (short) ( _SplusNVRAM.VOLVALCHDB[ __FN_CH_NORMIDX ] + 1 ) ; 
+                                __context__.SourceCodeLine = 3536;
+                                _SplusNVRAM.VOLVALCH[ __FN_CH_NORMIDX ]    = (int) ( DBTOLONGINT( __context__ , (short)( _SplusNVRAM.VOLVALCHDB[ __FN_CH_NORMIDX ] ) ) ) ; 
+                                __context__.SourceCodeLine = 3538;
+                                
+                                __context__.SourceCodeLine = 3542;
+                                switch ((int)__FN_CH_NORMIDX)
+                                
+                                    { 
+                                    case 1 : 
+                                        
+                                        {
+                                        __context__.SourceCodeLine = 3546;
+                                        _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( _SplusNVRAM.STARTADDRESSVOLUMECH1__DOLLAR__ [ _SplusNVRAM.ACTIVEPRESET[ (int)( __FN_MODULE + 1 ) ] ] + SERIALIZE( __context__ , (uint)( _SplusNVRAM.VOLVALCH[ __FN_CH_NORMIDX ] )  )  ) ;
+                                        
+                                        }
+                                        
+                                        break ; 
+                                    case 2 : 
+                                        
+                                        {
+                                        __context__.SourceCodeLine = 3550;
+                                        _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( _SplusNVRAM.STARTADDRESSVOLUMECH2__DOLLAR__ [ _SplusNVRAM.ACTIVEPRESET[ (int)( __FN_MODULE + 1 ) ] ] + SERIALIZE( __context__ , (uint)( _SplusNVRAM.VOLVALCH[ __FN_CH_NORMIDX ] )  )  ) ;
+                                        
+                                        }
+                                        
+                                        break ; 
+                                    case 3 : 
+                                        
+                                        {
+                                        __context__.SourceCodeLine = 3554;
+                                        _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( _SplusNVRAM.STARTADDRESSVOLUMECH3__DOLLAR__ [ _SplusNVRAM.ACTIVEPRESET[ (int)( __FN_MODULE + 1 ) ] ] + SERIALIZE( __context__ , (uint)( _SplusNVRAM.VOLVALCH[ __FN_CH_NORMIDX ] )  )  ) ;
+                                        
+                                        }
+                                        
+                                        break ; 
+                                    case 4 : 
+                                        
+                                        {
+                                        __context__.SourceCodeLine = 3558;
+                                        _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( _SplusNVRAM.STARTADDRESSVOLUMECH4__DOLLAR__ [ _SplusNVRAM.ACTIVEPRESET[ (int)( __FN_MODULE + 1 ) ] ] + SERIALIZE( __context__ , (uint)( _SplusNVRAM.VOLVALCH[ __FN_CH_NORMIDX ] )  )  ) ;
+                                        
+                                        }
+                                        
+                                        break ; 
+                                    case 5 : 
+                                        
+                                        {
+                                        __context__.SourceCodeLine = 3562;
+                                        _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( _SplusNVRAM.STARTADDRESSVOLUMECH5__DOLLAR__ [ _SplusNVRAM.ACTIVEPRESET[ (int)( __FN_MODULE + 1 ) ] ] + SERIALIZE( __context__ , (uint)( _SplusNVRAM.VOLVALCH[ __FN_CH_NORMIDX ] )  )  ) ;
+                                        
+                                        }
+                                        
+                                        break ; 
+                                    case 6 : 
+                                        
+                                        {
+                                        __context__.SourceCodeLine = 3566;
+                                        _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( _SplusNVRAM.STARTADDRESSVOLUMECH6__DOLLAR__ [ _SplusNVRAM.ACTIVEPRESET[ (int)( __FN_MODULE + 1 ) ] ] + SERIALIZE( __context__ , (uint)( _SplusNVRAM.VOLVALCH[ __FN_CH_NORMIDX ] )  )  ) ;
+                                        
+                                        }
+                                        
+                                        break ; 
+                                    case 7 : 
+                                        
+                                        {
+                                        __context__.SourceCodeLine = 3570;
+                                        _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( _SplusNVRAM.STARTADDRESSVOLUMECH7__DOLLAR__ [ _SplusNVRAM.ACTIVEPRESET[ (int)( __FN_MODULE + 1 ) ] ] + SERIALIZE( __context__ , (uint)( _SplusNVRAM.VOLVALCH[ __FN_CH_NORMIDX ] )  )  ) ;
+                                        
+                                        }
+                                        
+                                        break ; 
+                                    case 8 : 
+                                        
+                                        {
+                                        __context__.SourceCodeLine = 3574;
+                                        _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( _SplusNVRAM.STARTADDRESSVOLUMECH8__DOLLAR__ [ _SplusNVRAM.ACTIVEPRESET[ (int)( __FN_MODULE + 1 ) ] ] + SERIALIZE( __context__ , (uint)( _SplusNVRAM.VOLVALCH[ __FN_CH_NORMIDX ] )  )  ) ;
+                                        
+                                        }
+                                        
+                                        break ; 
+                                    
+                                    } 
+                                    
+                                __context__.SourceCodeLine = 3578;
+                                SEND ( __context__  ) ; 
+                                __context__.SourceCodeLine = 3579;
+                                Functions.Delay (  (int) ( 10 ) ) ; 
+                                __context__.SourceCodeLine = 3582;
+                                VOLDISPLAY( __context__ , __FN_CH_NORMIDX, __FN_MODULE) ; 
+                                __context__.SourceCodeLine = 3533;
+                                } 
+                            
+                            __context__.SourceCodeLine = 3586;
+                            VOLUMEWRITEUSERAREA( __context__ , __FN_MODULE, __FN_CH_NORMIDX) ; 
+                            } 
+                        
+                        } 
+                    
+                    __context__.SourceCodeLine = 3590;
+                    Functions.Delay (  (int) ( 2 ) ) ; 
+                    __context__.SourceCodeLine = 3591;
+                    _SplusNVRAM.IN_PROGRESS = (ushort) ( 0 ) ; 
+                    __context__.SourceCodeLine = 3592;
+                    SYSTEMBUSY_FB  .Value = (ushort) ( _SplusNVRAM.IN_PROGRESS ) ; 
+                    __context__.SourceCodeLine = 3594;
+                    } 
+                
+                
+                
+            }
+            catch(Exception e) { ObjectCatchHandler(e); }
+            finally { ObjectFinallyHandler( __SignalEventArg__ ); }
+            return this;
+            
+        }
+        
         private object CHVOL_M_OnPush_15 ( Object __EventInfo__ )
         {
             SignalEventArgs __SignalEventArg__ = (SignalEventArgs)__EventInfo__;
@@ -72,7 +399,7 @@ namespace UserModule_LANRERIX
                                     if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( __FN_MODULE == 1 ) )  ) ) 
                                         {
                                         __context__.SourceCodeLine = 3665;
-                                        _SplusNVRAM.STARTADDRESS__DOLLAR__  .UpdateValue ( ""  ) ;
+                                        _SplusNVRAM.STARTADDRESS__DOLLAR__  .UpdateValue ( "\u0000\u0007\u0010\u0005"  ) ;
                                         }
                                     
                                     else 

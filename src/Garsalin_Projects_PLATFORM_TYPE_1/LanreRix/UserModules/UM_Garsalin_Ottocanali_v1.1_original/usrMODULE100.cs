@@ -5,6 +5,24 @@ namespace UserModule_LANRERIX
 
     public partial class UserModuleClass_LANRERIX : SplusObject
     {
+        private void DBTABLEINIT(SplusExecutionContext __context__) 
+            { 
+            ushort DB_INDEX = 0; 
+            __context__.SourceCodeLine = 398;
+            ushort __FN_FORSTART_VAL__1 = (ushort) (1) ;
+            ushort __FN_FOREND_VAL__1 = (ushort) (47) ;
+            int __FN_FORSTEP_VAL__1 = (int)  (1) ; 
+            for ( DB_INDEX  = __FN_FORSTART_VAL__1; (__FN_FORSTEP_VAL__1 > 0)  ? ( (DB_INDEX  >= __FN_FORSTART_VAL__1) && (DB_INDEX  <= __FN_FOREND_VAL__1) ) : ( (DB_INDEX  <= __FN_FORSTART_VAL__1) && (DB_INDEX  >= __FN_FOREND_VAL__1) ) ; DB_INDEX  += (ushort)__FN_FORSTEP_VAL__1) 
+                { 
+                __context__.SourceCodeLine = 400;
+                _SplusNVRAM.DBTABLE[ DB_INDEX ] .DB = (int) ( DB_INDEX - 41 ) ; 
+                __context__.SourceCodeLine = 401;
+                _SplusNVRAM.DBTABLE[ DB_INDEX ] .LINEAR = (int) ( System.Math.Round( 8388608 * System.Math.Pow( 10 , _SplusNVRAM.DBTABLE[ DB_INDEX ] .DB / 20.0 ) ) ) ; 
+                __context__.SourceCodeLine = 398;
+                } 
+            
+            }
+            
         private uint LONGINTTODB(SplusExecutionContext __context__, int LONGINTVAL) 
             { 
             uint DB_VALUE = 0; 
@@ -27,7 +45,7 @@ namespace UserModule_LANRERIX
                 __context__.SourceCodeLine = 420;
                 AUX_DB2 = (uint)( _SplusNVRAM.DBTABLE[ DB_INDEX ] .LINEAR ) ; 
                 __context__.SourceCodeLine = 422;
-                if ( Functions.TestForTrue ( Functions.BoolToInt(Functions.TestForTrue  ( Functions.BoolToInt((AUX_DB >= DB_VALUE_POSITIVE)) && Functions.TestForTrue  ( Functions.BoolToInt((AUX_DB2 < DB_VALUE_POSITIVE)) )  ) )) ) 
+                if ( Functions.TestForTrue ( Functions.BoolToInt(Functions.TestForTrue  ( Functions.TestForTrue( Functions.BoolToInt((AUX_DB >= DB_VALUE_POSITIVE)) ) && Functions.TestForTrue  ( Functions.BoolToInt((AUX_DB2 < DB_VALUE_POSITIVE)) )  ) )) ) 
                     { 
                     __context__.SourceCodeLine = 424;
                     if ( Functions.TestForTrue ( Functions.BoolToInt( (uint)( AUX_DB - DB_VALUE_POSITIVE ) > (uint)( DB_VALUE_POSITIVE - AUX_DB2 ))) ) 
@@ -620,6 +638,30 @@ namespace UserModule_LANRERIX
                 } 
             
             __context__.SourceCodeLine = 946;
+            
+            }
+            
+        private ushort COMPUTECHECKSUM (  SplusExecutionContext __context__, CrestronString BUFFER ) 
+            { 
+            ushort CHECKSUM = 0;
+            ushort INDEX = 0;
+            
+            
+            __context__.SourceCodeLine = 948;
+            CHECKSUM = (ushort) ( 0 ) ; 
+            __context__.SourceCodeLine = 950;
+            ushort __FN_FORSTART_VAL__1 = (ushort) (2) ;
+            ushort __FN_FOREND_VAL__1 = (ushort) (Functions.Length( BUFFER )) ;
+            int __FN_FORSTEP_VAL__1 = (int)  (1) ; 
+            for ( INDEX  = __FN_FORSTART_VAL__1; (__FN_FORSTEP_VAL__1 > 0)  ? ( (INDEX  >= __FN_FORSTART_VAL__1) && (INDEX  <= __FN_FOREND_VAL__1) ) : ( (INDEX  <= __FN_FORSTART_VAL__1) && (INDEX  >= __FN_FOREND_VAL__1) ) ; INDEX  += (ushort)__FN_FORSTEP_VAL__1) 
+                { 
+                __context__.SourceCodeLine = 951;
+                CHECKSUM = (ushort) ( CHECKSUM ^ Byte( BUFFER , (int)( INDEX ) ) ) ; 
+                __context__.SourceCodeLine = 950;
+                } 
+            
+            __context__.SourceCodeLine = 953;
+            return (ushort)( CHECKSUM ) ; 
             
             }
             
