@@ -1,7 +1,7 @@
 // The example host's wiring: it does a control processor's part for the LanreRix module and no more.
 // It creates and initializes the module, sets its parameter and analog input, runs FunctionMain,
 // drives inputs by the module's own signal field names ($ for __DOLLAR__) and reports every output
-// change as "NAME[i] = value" and every Trace line.
+// change as "NAME[i] = value" and every Trace line. The amplifier stand-in hangs on TX$ and RX$.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -9,6 +9,7 @@ using System.Reflection;
 using System.Text;
 using System.Threading;
 using Crestron.Logos.SplusObjects;
+using Ottocanali;
 using UserModule_LANRERIX;
 
 namespace LanreRixExample
@@ -16,19 +17,24 @@ namespace LanreRixExample
     public class ModuleHost
     {
         public readonly UserModuleClass_LANRERIX Module;
+        public readonly AmplifierStandIn Amplifier;
         readonly Dictionary<string, object> signals = new Dictionary<string, object>();
         readonly Dictionary<object, string> names = new Dictionary<object, string>();
 
         /// <summary>Every output change ("NAME[i] = value") and every Trace line.</summary>
         public event Action<string> Line;
 
-        public ModuleHost( ushort deviceId, ushort baseModuleId )
+        public ModuleHost( ushort deviceId, ushort baseModuleId, AmplifierStandIn amplifier )
         {
+            Amplifier = amplifier;
             Module = new UserModuleClass_LANRERIX( "LanreRix", "1", CrestronStringEncoding.eEncodingASCII );
             Module.LogosSplusInitialize();
             foreach ( FieldInfo field in typeof( UserModuleClass_LANRERIX ).GetFields( BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly ) )
                 AddSignal( field.Name.Replace( "__DOLLAR__", "$" ), field.GetValue( Module ) );
             Module.OutputChanged += signal => Line?.Invoke( names[signal] + " = " + Show( signal ) );
+            StringOutput tx = (StringOutput)signals["TX$"];
+            Module.OutputChanged += signal => { if ( signal == tx ) amplifier.Receive( tx.Value ); };
+            amplifier.Answer += ( (BufferInput)signals["RX$"] ).Append;
             Module.TraceWritten += text => Line?.Invoke( text );
             ( (UShortParameter)signals["DEVICEID"] ).Value = deviceId;
             ( (AnalogInput)signals["BASEMODULEID"] ).SetValue( baseModuleId );
@@ -88,7 +94,7 @@ namespace LanreRixExample
             return true;
         }
 
-        protected virtual bool Idle() { return Module.IsIdle; }
+        bool Idle() { return Module.IsIdle && Amplifier.IsIdle; }
 
         static string Show( object signal )
         {
