@@ -538,7 +538,7 @@ namespace UserModule_LANRERIX
                         __context__.SourceCodeLine = 4463;
                         _SplusNVRAM.SIZE__DOLLAR__ .UpdateValue ( Functions.Chr ( 2 ) + Functions.Chr ( 0 )  ) ; 
                         __context__.SourceCodeLine = 4464;
-                        _SplusNVRAM.DATATOWRITE__DOLLAR__ .UpdateValue ( Functions.Chr ( (_SplusNVRAM.PRESETSAVE - 1) ) + Functions.Chr ( 0 )  ) ; 
+                        _SplusNVRAM.DATATOWRITE__DOLLAR__ .UpdateValue ( Functions.Chr ( (_SplusNVRAM.ACTIVEPRESET[ __recvdid__ + 1 ] - 1) ) + Functions.Chr ( 0 )  ) ; 
                         __context__.SourceCodeLine = 4466;
                         SEND ( __context__ ) ; 
                         __context__.SourceCodeLine = 4467;
