@@ -77,7 +77,7 @@ namespace Ottocanali
         {
             foreach ( string frame in requests.GetConsumingEnumerable() )
             {
-                Thread.Sleep( 4 );
+                Thread.Sleep( 6 );
                 string answer = Handle( frame );
                 if ( answer != null ) Answer?.Invoke( answer );
                 Interlocked.Decrement( ref pending );
