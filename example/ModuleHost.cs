@@ -107,7 +107,7 @@ namespace LanreRixExample
             }
         }
 
-        public static string Escape( string text )
+        static string Escape( string text )
         {
             StringBuilder result = new StringBuilder();
             foreach ( char c in text )
@@ -115,7 +115,7 @@ namespace LanreRixExample
             return result.ToString();
         }
 
-        public static string Unescape( string text )
+        static string Unescape( string text )
         {
             StringBuilder result = new StringBuilder();
             for ( int i = 0; i < text.Length; i++ )
