@@ -33,6 +33,13 @@ namespace LanreRix.Tests
 
         public byte Memory( uint address ) { return Host.Amplifier.Read( address ); }
 
+        public byte[] Memory( uint address, int count )
+        {
+            byte[] bytes = new byte[count];
+            for ( int i = 0; i < count; i++ ) bytes[i] = Memory( address + (uint)i );
+            return bytes;
+        }
+
         /// <summary>The printed lines so far (output changes and Trace lines).</summary>
         public List<string> Lines { get { lock ( lines ) return new List<string>( lines ); } }
 

@@ -92,9 +92,9 @@ namespace LanreRix.Tests
             Rig rig = new Rig().Do( "REQ_STATUS 1" ).Do( "CHMUTEYES 2" );
             Assert.Equal( "1", rig["MUTESTATUS_FB[2]"] );
             // DSP gain: the channel's input-gain start address (0x0126), then the -40 dB gain 83886
-            Assert.Equal( new byte[] { 0x26, 0x01, 0xAE, 0x47, 0x01, 0x00 }, Bytes( rig, 0x05051800, 6 ) );
+            Assert.Equal( new byte[] { 0x26, 0x01, 0xAE, 0x47, 0x01, 0x00 }, rig.Memory( 0x05051800, 6 ) );
             // user area of channel 2: -40.0 as a float
-            Assert.Equal( new byte[] { 0x00, 0x00, 0x20, 0xC2 }, Bytes( rig, 0x05010035, 4 ) );
+            Assert.Equal( new byte[] { 0x00, 0x00, 0x20, 0xC2 }, rig.Memory( 0x05010035, 4 ) );
             rig.Do( "CHMUTENO 2" );
             Assert.Equal( "0", rig["MUTESTATUS_FB[2]"] );
             rig.Do( "CHMUTETOGGLE 2" );
@@ -107,7 +107,7 @@ namespace LanreRix.Tests
             Rig rig = new Rig().Do( "REQ_STATUS 1" ).Do( "CHVOL_P 1" );
             Assert.Equal( "1dB", rig["VOLDB$[1]"] );
             Assert.Equal( "58384", rig["VOL_FB[1]"] );
-            Assert.Equal( new byte[] { 0x00, 0x00, 0x80, 0x3F }, Bytes( rig, 0x05010002, 4 ) );
+            Assert.Equal( new byte[] { 0x00, 0x00, 0x80, 0x3F }, rig.Memory( 0x05010002, 4 ) );
             rig.Do( "CHVOL_M 1" ).Do( "CHVOL_M 1" );
             Assert.Equal( "-1dB", rig["VOLDB$[1]"] );
             Assert.Equal( "55536", rig["VOL_FB[1]"] );
@@ -133,11 +133,11 @@ namespace LanreRix.Tests
             Assert.Contains( "DEBUG_PRESET_SAVE Sent Crc Request", trace );
             Assert.Contains( "DEBUG_PRESET_SAVE Sent Copy from AUX to UI", trace );
             // the CRC the amplifier answered is written back after the 11870-byte area at 0x0500D000
-            byte[] crc = Bytes( rig, 0x0500D000 + 11870, 2 );
+            byte[] crc = rig.Memory( 0x0500D000 + 11870, 2 );
             Assert.Contains( string.Format( "DEBUG_CRC NewCrc16$ = \\x{0:x2}\\x{1:x2}", crc[0], crc[1] ), trace );
             Assert.NotEqual( new byte[] { 0, 0 }, crc );
             // copy back from AUX to the active preset (preset 1 is index 0)
-            Assert.Equal( new byte[] { 0x00, 0x00 }, Bytes( rig, 0x05040000, 2 ) );
+            Assert.Equal( new byte[] { 0x00, 0x00 }, rig.Memory( 0x05040000, 2 ) );
         }
 
         [Fact]
@@ -172,13 +172,6 @@ namespace LanreRix.Tests
             Rig rig = new Rig( deviceId: 2 ).Do( "SEND_DISCOVERY_STRING" );
             Assert.Equal( "No response from Device: Check ID or IP Address", rig["CONNSTATUS$"] );
             Assert.Equal( "", rig["DISCOVERYSTRINGOUT$"] );
-        }
-
-        internal static byte[] Bytes( Rig rig, uint address, int count )
-        {
-            byte[] bytes = new byte[count];
-            for ( int i = 0; i < count; i++ ) bytes[i] = rig.Memory( address + (uint)i );
-            return bytes;
         }
     }
 }

@@ -27,8 +27,8 @@ namespace LanreRix.Tests
             rig.Do( "CHVOL_P 1 0" );
             Assert.Equal( "6dB", rig["VOLDB$[1]"] );
             Assert.Equal( "65504", rig["VOL_FB[1]"] );
-            Assert.Equal( new byte[] { 0x24, 0x01, 0xC1, 0x64, 0xFF, 0x00 }, JobTests.Bytes( rig, 0x05051800, 6 ) );
-            Assert.Equal( new byte[] { 0x00, 0x00, 0xC0, 0x40 }, JobTests.Bytes( rig, 0x05010002, 4 ) );
+            Assert.Equal( new byte[] { 0x24, 0x01, 0xC1, 0x64, 0xFF, 0x00 }, rig.Memory( 0x05051800, 6 ) );
+            Assert.Equal( new byte[] { 0x00, 0x00, 0xC0, 0x40 }, rig.Memory( 0x05010002, 4 ) );
 
             rig.Host.Command( "CHVOL_M 1 1" );
             rig.Expect( "VOLDB$[1]", "-40dB" );
@@ -36,8 +36,8 @@ namespace LanreRix.Tests
             Assert.Equal( "-40dB", rig["VOLDB$[1]"] );
             Assert.Equal( "0", rig["VOL_FB[1]"] );
             Assert.Equal( "1", rig["MUTESTATUS_FB[1]"] );
-            Assert.Equal( new byte[] { 0x24, 0x01, 0xAE, 0x47, 0x01, 0x00 }, JobTests.Bytes( rig, 0x05051800, 6 ) );
-            Assert.Equal( new byte[] { 0x00, 0x00, 0x20, 0xC2 }, JobTests.Bytes( rig, 0x05010002, 4 ) );
+            Assert.Equal( new byte[] { 0x24, 0x01, 0xAE, 0x47, 0x01, 0x00 }, rig.Memory( 0x05051800, 6 ) );
+            Assert.Equal( new byte[] { 0x00, 0x00, 0x20, 0xC2 }, rig.Memory( 0x05010002, 4 ) );
         }
 
         [Fact]
