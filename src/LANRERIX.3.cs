@@ -102,7 +102,7 @@ namespace UserModule_LANRERIX
                     __context__.SourceCodeLine = 3207;
                     Functions.Delay ( (int) ( 2 ) ) ; 
                     __context__.SourceCodeLine = 3208;
-                    MUTEWRITEUSERAREA ( __context__ , (ushort)( MODULE ), (ushort)( CHANNEL )) ; 
+                    VOLUMEWRITEUSERAREA ( __context__ , (ushort)( MODULE ), (ushort)( CHANNEL )) ; 
                     __context__.SourceCodeLine = 3210;
                     Functions.Delay ( (int) ( 2 ) ) ; 
                     __context__.SourceCodeLine = 3211;

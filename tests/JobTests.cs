@@ -89,7 +89,7 @@ namespace LanreRix.Tests
         [Fact]
         public void ChannelMuteWritesTheGainAndTheUserArea()
         {
-            Rig rig = new Rig().Do( "REQ_STATUS 1" ).Do( "CHMUTEYES 2" );
+            Rig rig = new Rig().Do( "REQ_STATUS 1" ).Do( "REQVOLSTATUS" ).Do( "CHMUTEYES 2" );
             Assert.Equal( "1", rig["MUTESTATUS_FB[2]"] );
             // DSP gain: the channel's input-gain start address (0x0126), then the -40 dB gain 83886
             Assert.Equal( new byte[] { 0x26, 0x01, 0xAE, 0x47, 0x01, 0x00 }, rig.Memory( 0x05051800, 6 ) );
@@ -97,6 +97,8 @@ namespace LanreRix.Tests
             Assert.Equal( new byte[] { 0x00, 0x00, 0x20, 0xC2 }, rig.Memory( 0x05010035, 4 ) );
             rig.Do( "CHMUTENO 2" );
             Assert.Equal( "0", rig["MUTESTATUS_FB[2]"] );
+            // user area of channel 2: its own -12.0 dB again
+            Assert.Equal( new byte[] { 0x00, 0x00, 0x40, 0xC1 }, rig.Memory( 0x05010035, 4 ) );
             rig.Do( "CHMUTETOGGLE 2" );
             Assert.Equal( "1", rig["MUTESTATUS_FB[2]"] );
         }
