@@ -387,32 +387,36 @@ namespace UserModule_LANRERIX
                 ushort NMODULEID = 0;
                 
                  
-                __context__.SourceCodeLine = 3023;
-                _SplusNVRAM.IN_PROGRESS = (ushort) ( 1 ) ; 
-                __context__.SourceCodeLine = 3024;
-                SYSTEMBUSY_FB  .Value = (ushort) ( 1 ) ; 
-                __context__.SourceCodeLine = 3026;
-                INDEX = (ushort) ( Functions.GetLastModifiedArrayIndex( __eArg__ ) ) ; 
-                __context__.SourceCodeLine = 3027;
-                NMODULEID = (ushort) ( (BASEMODULEID  .UshortValue + (INDEX - 1)) ) ; 
-                __context__.SourceCodeLine = 3029;
-                _SplusNVRAM.RCVDID = (ushort) ( NMODULEID ) ; 
-                __context__.SourceCodeLine = 3031;
-                _SplusNVRAM.COMMANDTYPE = (ushort) ( 87 ) ; 
-                __context__.SourceCodeLine = 3032;
-                _SplusNVRAM.STARTADDRESS__DOLLAR__ .UpdateValue ( "0\u0000\u0004\u0005"  ) ; 
-                __context__.SourceCodeLine = 3033;
-                _SplusNVRAM.SIZE__DOLLAR__  .UpdateValue ( Functions.Chr (  (int) ( 1 ) ) + "\u0000" ) ; 
-                __context__.SourceCodeLine = 3034;
-                _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( ""+ Functions.Chr (  (int) ( 1 ) )  ) ; 
-                __context__.SourceCodeLine = 3037;
-                SEND ( __context__ ) ; 
-                __context__.SourceCodeLine = 3039;
-                Functions.Delay (  (int) ( 2 ) ) ; 
-                __context__.SourceCodeLine = 3040;
-                _SplusNVRAM.IN_PROGRESS = (ushort) ( 0 ) ; 
-                __context__.SourceCodeLine = 3041;
-                SYSTEMBUSY_FB  .Value = (ushort) ( 0 ) ; 
+                __context__.SourceCodeLine = 3022;
+                if ( Functions.TestForTrue  ( ( Functions.BoolToInt (_SplusNVRAM.IN_PROGRESS == 0))  ) ) 
+                    { 
+                    __context__.SourceCodeLine = 3023;
+                    _SplusNVRAM.IN_PROGRESS = (ushort) ( 1 ) ; 
+                    __context__.SourceCodeLine = 3024;
+                    SYSTEMBUSY_FB  .Value = (ushort) ( 1 ) ; 
+                    __context__.SourceCodeLine = 3026;
+                    INDEX = (ushort) ( Functions.GetLastModifiedArrayIndex( __eArg__ ) ) ; 
+                    __context__.SourceCodeLine = 3027;
+                    NMODULEID = (ushort) ( (BASEMODULEID  .UshortValue + (INDEX - 1)) ) ; 
+                    __context__.SourceCodeLine = 3029;
+                    _SplusNVRAM.RCVDID = (ushort) ( NMODULEID ) ; 
+                    __context__.SourceCodeLine = 3031;
+                    _SplusNVRAM.COMMANDTYPE = (ushort) ( 87 ) ; 
+                    __context__.SourceCodeLine = 3032;
+                    _SplusNVRAM.STARTADDRESS__DOLLAR__ .UpdateValue ( "0\u0000\u0004\u0005"  ) ; 
+                    __context__.SourceCodeLine = 3033;
+                    _SplusNVRAM.SIZE__DOLLAR__  .UpdateValue ( Functions.Chr (  (int) ( 1 ) ) + "\u0000" ) ; 
+                    __context__.SourceCodeLine = 3034;
+                    _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( ""+ Functions.Chr (  (int) ( 1 ) )  ) ; 
+                    __context__.SourceCodeLine = 3037;
+                    SEND ( __context__ ) ; 
+                    __context__.SourceCodeLine = 3039;
+                    Functions.Delay (  (int) ( 2 ) ) ; 
+                    __context__.SourceCodeLine = 3040;
+                    _SplusNVRAM.IN_PROGRESS = (ushort) ( 0 ) ; 
+                    __context__.SourceCodeLine = 3041;
+                    SYSTEMBUSY_FB  .Value = (ushort) ( 0 ) ; 
+                    } 
                 
                 
             }

@@ -83,7 +83,13 @@ namespace LanreRix.Tests
         [Fact]
         public void LedBlinkWritesTheLedByte()
         {
-            Assert.Equal( 1, new Rig().Do( "LEDBLINK 1" ).Memory( 0x05040030 ) );
+            Rig rig = new Rig();
+            // pushed while another command is in progress, it is ignored and leaves that command busy
+            rig.Host.Command( "REQVOLSTATUS" );
+            rig.Expect( "SYSTEMBUSY_FB", "1" );
+            rig.Do( "LEDBLINK 1" );
+            Assert.Equal( 0, rig.Memory( 0x05040030 ) );
+            Assert.Equal( 1, rig.Do( "LEDBLINK 1" ).Memory( 0x05040030 ) );
         }
 
         [Fact]
