@@ -213,7 +213,7 @@ namespace UserModule_LANRERIX
                                             if ( Functions.TestForTrue  ( Functions.BoolToInt ( Byte( TOPARSE__DOLLAR__ ,  (int)( POSIZIONE ) ) == 17 ))  ) 
                                                 { 
                                                 __context__.SourceCodeLine = 1653;
-                                                _SplusNVRAM.PARAMETERSINPUTGAIN[ 3 ] = (ushort) ( ((Byte( TOPARSE__DOLLAR__ , (int)( (POSIZIONE + 4) ) ) + (Byte( TOPARSE__DOLLAR__ , (int)( (POSIZIONE + 5) ) ) * 256))) ) ; 
+                                                _SplusNVRAM.PARAMETERSINPUTGAIN[ 2 ] = (ushort) ( ((Byte( TOPARSE__DOLLAR__ , (int)( (POSIZIONE + 4) ) ) + (Byte( TOPARSE__DOLLAR__ , (int)( (POSIZIONE + 5) ) ) * 256))) ) ; 
                                                 __context__.SourceCodeLine = 1654;
                                                 __context__.SourceCodeLine = 1658;
                                                 PARSERVALUE1 = (ushort) ( Byte( TOPARSE__DOLLAR__ , (int)( (POSIZIONE + 1) ) ) ) ; 
