@@ -155,7 +155,7 @@ namespace UserModule_LANRERIX
             uint EXPONENT = 0; 
             uint MANTISSA = 0; 
             ushort EXPLOOP = 0; 
-            ushort TEMP1 = 0; 
+            uint TEMP1 = 0; 
             int TEMP = 0; 
             __context__.SourceCodeLine = 532;
             TEMP = (int) ( 0 ) ; 
@@ -195,7 +195,7 @@ namespace UserModule_LANRERIX
                     __context__.SourceCodeLine = 561;
                     EXPLOOP = (ushort)( EXPLOOP + 1 ) ; 
                     __context__.SourceCodeLine = 562;
-                    TEMP1 = (ushort)( (TEMP & 1) << (EXPLOOP - 1) ) ; 
+                    TEMP1 = (uint)( (TEMP & 1) << (EXPLOOP - 1) ) ; 
                     __context__.SourceCodeLine = 563;
                     MANTISSA = (uint)( MANTISSA | TEMP1 ) ; 
                     __context__.SourceCodeLine = 564;
