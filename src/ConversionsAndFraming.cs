@@ -294,7 +294,7 @@ namespace UserModule_LANRERIX
             
         private CrestronString GETDEFINITIONTABLEADDRESS(SplusExecutionContext __context__, ushort MODULEID, ushort PRESETINDEX) 
             { 
-            CrestronString ADDRESS  = new CrestronString( CrestronStringEncoding.eEncodingAscii, 8, this );
+            CrestronString ADDRESS  = new CrestronString( CrestronStringEncoding.eEncodingASCII, 8, this );
             uint ADDRESS_VALUE = 0;
             
             ushort ADDRESS_BYTE0 = 0;
@@ -336,7 +336,7 @@ namespace UserModule_LANRERIX
             const int CHANNEL6  = 6;
             const int CHANNEL7  = 7;
             const int CHANNEL8  = 8;
-            CrestronString ADDRESS  = new CrestronString( CrestronStringEncoding.eEncodingAscii, 8, this );
+            CrestronString ADDRESS  = new CrestronString( CrestronStringEncoding.eEncodingASCII, 8, this );
             uint ADDRESS_VALUE = 0;
             uint OFFSET = 0;
             uint STARTADDRESS = 0;
@@ -449,7 +449,7 @@ namespace UserModule_LANRERIX
             
         private CrestronString GETDSPSAFEADDRESS(SplusExecutionContext __context__, ushort MODULEID) 
             { 
-            CrestronString ADDRESS  = new CrestronString( CrestronStringEncoding.eEncodingAscii, 8, this );
+            CrestronString ADDRESS  = new CrestronString( CrestronStringEncoding.eEncodingASCII, 8, this );
             uint ADDRESS_VALUE = 0;
             
             ushort ADDRESS_BYTE0 = 0;
@@ -477,7 +477,7 @@ namespace UserModule_LANRERIX
             
         private CrestronString SERIALIZE(SplusExecutionContext __context__, uint VALUE) 
             { 
-            CrestronString VALUE_SERIALIZED  = new CrestronString( CrestronStringEncoding.eEncodingAscii, 8, this );
+            CrestronString VALUE_SERIALIZED  = new CrestronString( CrestronStringEncoding.eEncodingASCII, 8, this );
             uint VAL = 0;
             ushort RETVAL0 = 0;
             ushort RETVAL1 = 0;
@@ -525,7 +525,7 @@ namespace UserModule_LANRERIX
             { 
             ushort INDEX = 0;
             ushort ESCAPINGINDEX = 0;
-            CrestronString ESCAPED  = new CrestronString( CrestronStringEncoding.eEncodingAscii, 2048, this );
+            CrestronString ESCAPED  = new CrestronString( CrestronStringEncoding.eEncodingASCII, 2048, this );
             
             
             
@@ -571,7 +571,7 @@ namespace UserModule_LANRERIX
             ushort ESCAPINGINDEX = 0;
             ushort INDEX = 0;
             ushort BUFFLEN = 0;
-            CrestronString ESCAPED  = new CrestronString( CrestronStringEncoding.eEncodingAscii, 2048, this );
+            CrestronString ESCAPED  = new CrestronString( CrestronStringEncoding.eEncodingASCII, 2048, this );
             
             
             

@@ -111,83 +111,83 @@ namespace UserModule_LANRERIX
             _SplusNVRAM.VOLVALCHLONGINTREADDB = new uint[ 9 ];
             _SplusNVRAM.VOLVALCH = new int[ 9 ];
             _SplusNVRAM.VOLVALCHDB = new int[ 9 ];
-            _SplusNVRAM.TAG32__DOLLAR__ = new Crestron.Logos.SplusObjects.CrestronString( Globals.ASCII_ENCODING, 4, this );
-            _SplusNVRAM.TOSEND__DOLLAR__ = new Crestron.Logos.SplusObjects.CrestronString( Globals.ASCII_ENCODING, 2048, this );
-            _SplusNVRAM.RECEIVED__DOLLAR__ = new Crestron.Logos.SplusObjects.CrestronString( Globals.ASCII_ENCODING, 2048, this );
-            _SplusNVRAM.STARTADDRESS__DOLLAR__ = new Crestron.Logos.SplusObjects.CrestronString( Globals.ASCII_ENCODING, 8, this );
-            _SplusNVRAM.SIZE__DOLLAR__ = new Crestron.Logos.SplusObjects.CrestronString( Globals.ASCII_ENCODING, 2, this );
-            _SplusNVRAM.DATATOWRITE__DOLLAR__ = new Crestron.Logos.SplusObjects.CrestronString( Globals.ASCII_ENCODING, 128, this );
-            _SplusNVRAM.NEWCRC16__DOLLAR__ = new Crestron.Logos.SplusObjects.CrestronString( Globals.ASCII_ENCODING, 4, this );
+            _SplusNVRAM.TAG32__DOLLAR__ = new Crestron.Logos.SplusObjects.CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 4, this );
+            _SplusNVRAM.TOSEND__DOLLAR__ = new Crestron.Logos.SplusObjects.CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 2048, this );
+            _SplusNVRAM.RECEIVED__DOLLAR__ = new Crestron.Logos.SplusObjects.CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 2048, this );
+            _SplusNVRAM.STARTADDRESS__DOLLAR__ = new Crestron.Logos.SplusObjects.CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 8, this );
+            _SplusNVRAM.SIZE__DOLLAR__ = new Crestron.Logos.SplusObjects.CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 2, this );
+            _SplusNVRAM.DATATOWRITE__DOLLAR__ = new Crestron.Logos.SplusObjects.CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 128, this );
+            _SplusNVRAM.NEWCRC16__DOLLAR__ = new Crestron.Logos.SplusObjects.CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 4, this );
             _SplusNVRAM.STARTADDRESSVOLUMECH1__DOLLAR__  = new Crestron.Logos.SplusObjects.CrestronString[ 5 ];
             for( uint i = 0; i < 5; i++ )
             {
-                _SplusNVRAM.STARTADDRESSVOLUMECH1__DOLLAR__ [i] = new Crestron.Logos.SplusObjects.CrestronString( Globals.ASCII_ENCODING, 2, this );
+                _SplusNVRAM.STARTADDRESSVOLUMECH1__DOLLAR__ [i] = new Crestron.Logos.SplusObjects.CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 2, this );
             }
             
             _SplusNVRAM.STARTADDRESSVOLUMECH2__DOLLAR__  = new Crestron.Logos.SplusObjects.CrestronString[ 5 ];
             for( uint i = 0; i < 5; i++ )
             {
-                _SplusNVRAM.STARTADDRESSVOLUMECH2__DOLLAR__ [i] = new Crestron.Logos.SplusObjects.CrestronString( Globals.ASCII_ENCODING, 2, this );
+                _SplusNVRAM.STARTADDRESSVOLUMECH2__DOLLAR__ [i] = new Crestron.Logos.SplusObjects.CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 2, this );
             }
             
             _SplusNVRAM.STARTADDRESSVOLUMECH3__DOLLAR__  = new Crestron.Logos.SplusObjects.CrestronString[ 5 ];
             for( uint i = 0; i < 5; i++ )
             {
-                _SplusNVRAM.STARTADDRESSVOLUMECH3__DOLLAR__ [i] = new Crestron.Logos.SplusObjects.CrestronString( Globals.ASCII_ENCODING, 2, this );
+                _SplusNVRAM.STARTADDRESSVOLUMECH3__DOLLAR__ [i] = new Crestron.Logos.SplusObjects.CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 2, this );
             }
             
             _SplusNVRAM.STARTADDRESSVOLUMECH4__DOLLAR__  = new Crestron.Logos.SplusObjects.CrestronString[ 5 ];
             for( uint i = 0; i < 5; i++ )
             {
-                _SplusNVRAM.STARTADDRESSVOLUMECH4__DOLLAR__ [i] = new Crestron.Logos.SplusObjects.CrestronString( Globals.ASCII_ENCODING, 2, this );
+                _SplusNVRAM.STARTADDRESSVOLUMECH4__DOLLAR__ [i] = new Crestron.Logos.SplusObjects.CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 2, this );
             }
             
             _SplusNVRAM.STARTADDRESSVOLUMECH5__DOLLAR__  = new Crestron.Logos.SplusObjects.CrestronString[ 5 ];
             for( uint i = 0; i < 5; i++ )
             {
-                _SplusNVRAM.STARTADDRESSVOLUMECH5__DOLLAR__ [i] = new Crestron.Logos.SplusObjects.CrestronString( Globals.ASCII_ENCODING, 2, this );
+                _SplusNVRAM.STARTADDRESSVOLUMECH5__DOLLAR__ [i] = new Crestron.Logos.SplusObjects.CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 2, this );
             }
             
             _SplusNVRAM.STARTADDRESSVOLUMECH6__DOLLAR__  = new Crestron.Logos.SplusObjects.CrestronString[ 5 ];
             for( uint i = 0; i < 5; i++ )
             {
-                _SplusNVRAM.STARTADDRESSVOLUMECH6__DOLLAR__ [i] = new Crestron.Logos.SplusObjects.CrestronString( Globals.ASCII_ENCODING, 2, this );
+                _SplusNVRAM.STARTADDRESSVOLUMECH6__DOLLAR__ [i] = new Crestron.Logos.SplusObjects.CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 2, this );
             }
             
             _SplusNVRAM.STARTADDRESSVOLUMECH7__DOLLAR__  = new Crestron.Logos.SplusObjects.CrestronString[ 5 ];
             for( uint i = 0; i < 5; i++ )
             {
-                _SplusNVRAM.STARTADDRESSVOLUMECH7__DOLLAR__ [i] = new Crestron.Logos.SplusObjects.CrestronString( Globals.ASCII_ENCODING, 2, this );
+                _SplusNVRAM.STARTADDRESSVOLUMECH7__DOLLAR__ [i] = new Crestron.Logos.SplusObjects.CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 2, this );
             }
             
             _SplusNVRAM.STARTADDRESSVOLUMECH8__DOLLAR__  = new Crestron.Logos.SplusObjects.CrestronString[ 5 ];
             for( uint i = 0; i < 5; i++ )
             {
-                _SplusNVRAM.STARTADDRESSVOLUMECH8__DOLLAR__ [i] = new Crestron.Logos.SplusObjects.CrestronString( Globals.ASCII_ENCODING, 2, this );
+                _SplusNVRAM.STARTADDRESSVOLUMECH8__DOLLAR__ [i] = new Crestron.Logos.SplusObjects.CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 2, this );
             }
             
             _SplusNVRAM.PARAMETERSTFRB  = new Crestron.Logos.SplusObjects.CrestronString[ 9 ];
             for( uint i = 0; i < 9; i++ )
             {
-                _SplusNVRAM.PARAMETERSTFRB [i] = new Crestron.Logos.SplusObjects.CrestronString( Globals.ASCII_ENCODING, 2, this );
+                _SplusNVRAM.PARAMETERSTFRB [i] = new Crestron.Logos.SplusObjects.CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 2, this );
             }
             
             _SplusNVRAM.PARAMETERSPTDETECTVOUTRB  = new Crestron.Logos.SplusObjects.CrestronString[ 9 ];
             for( uint i = 0; i < 9; i++ )
             {
-                _SplusNVRAM.PARAMETERSPTDETECTVOUTRB [i] = new Crestron.Logos.SplusObjects.CrestronString( Globals.ASCII_ENCODING, 2, this );
+                _SplusNVRAM.PARAMETERSPTDETECTVOUTRB [i] = new Crestron.Logos.SplusObjects.CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 2, this );
             }
             
             _SplusNVRAM.PARAMETERSPTDETECTIOUTRB  = new Crestron.Logos.SplusObjects.CrestronString[ 9 ];
             for( uint i = 0; i < 9; i++ )
             {
-                _SplusNVRAM.PARAMETERSPTDETECTIOUTRB [i] = new Crestron.Logos.SplusObjects.CrestronString( Globals.ASCII_ENCODING, 2, this );
+                _SplusNVRAM.PARAMETERSPTDETECTIOUTRB [i] = new Crestron.Logos.SplusObjects.CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 2, this );
             }
             
             _SplusNVRAM.PARAMETERSPTDETECTVINRB  = new Crestron.Logos.SplusObjects.CrestronString[ 9 ];
             for( uint i = 0; i < 9; i++ )
             {
-                _SplusNVRAM.PARAMETERSPTDETECTVINRB [i] = new Crestron.Logos.SplusObjects.CrestronString( Globals.ASCII_ENCODING, 2, this );
+                _SplusNVRAM.PARAMETERSPTDETECTVINRB [i] = new Crestron.Logos.SplusObjects.CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 2, this );
             }
             
             _SplusNVRAM.DBTABLE  = new DBTABLEITEM[48];

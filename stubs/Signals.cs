@@ -7,12 +7,7 @@ using System.Threading;
 
 namespace Crestron.Logos.SplusObjects
 {
-    public enum CrestronStringEncoding { eEncodingASCII, eEncodingAscii = eEncodingASCII }
-
-    public static class Globals
-    {
-        public static CrestronStringEncoding ASCII_ENCODING = CrestronStringEncoding.eEncodingASCII;
-    }
+    public enum CrestronStringEncoding { eEncodingASCII }
 
     /// <summary>An event handler as the module registers it.</summary>
     public class InputChangeHandlerWrapper
