@@ -7,25 +7,25 @@ namespace UserModule_LANRERIX
     {
         object REQ_ALARM_STATUS_OnPush_21(object __EventInfo__)
         {
-            Crestron.Logos.SplusObjects.SignalEventArgs e = (Crestron.Logos.SplusObjects.SignalEventArgs)__EventInfo__;
+            Crestron.Logos.SplusObjects.SignalEventArgs __SignalEventArg__ = (Crestron.Logos.SplusObjects.SignalEventArgs)__EventInfo__;
             try
             {
-                SplusExecutionContext __context__ = SplusThreadStartCode(e);
-                ushort localVar = 0;
-                ushort matterAlarm = 0;
-                ushort z = 0;
+                SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
+                ushort INDEX = 0;
+                ushort CHANNEL = 0;
+                ushort WAITLOOP = 0;
 
                 __context__.SourceCodeLine = 4488;
-                localVar = Functions.GetLastModifiedArrayIndex(e);
+                INDEX = Functions.GetLastModifiedArrayIndex(__SignalEventArg__);
                 __context__.SourceCodeLine = 4490;
-                matterAlarm = (ushort)((localVar * 2) - 1);
+                CHANNEL = (ushort)((INDEX * 2) - 1);
                 __context__.SourceCodeLine = 4492;
-                _SplusNVRAM.RCVDID = (ushort)(BASEMODULEID.UshortValue + (localVar - 1));
+                _SplusNVRAM.RCVDID = (ushort)(BASEMODULEID.UshortValue + (INDEX - 1));
 
                 __context__.SourceCodeLine = 4495;
-                SENDALARMREQUEST(__context__, _SplusNVRAM.PARAMETERSTFRB[matterAlarm], 37, matterAlarm);
+                SENDALARMREQUEST(__context__, _SplusNVRAM.PARAMETERSTFRB[CHANNEL], 37, CHANNEL);
                 __context__.SourceCodeLine = 4496;
-                z = 0;
+                WAITLOOP = 0;
                 __context__.SourceCodeLine = 4497;
                 __context__.SourceCodeLine = 4501;
                 while (Functions.TestForTrue(Functions.BoolToInt(_SplusNVRAM.WAITFORALARMSTATUS > 0)))
@@ -33,9 +33,9 @@ namespace UserModule_LANRERIX
                     __context__.SourceCodeLine = 4503;
                     Functions.Delay(5);
                     __context__.SourceCodeLine = 4504;
-                    z = (ushort)(z + 1);
+                    WAITLOOP = (ushort)(WAITLOOP + 1);
                     __context__.SourceCodeLine = 4505;
-                    if (Functions.TestForTrue(Functions.BoolToInt(z > 600)))
+                    if (Functions.TestForTrue(Functions.BoolToInt(WAITLOOP > 600)))
                     {
                         __context__.SourceCodeLine = 4506;
                         break;
@@ -44,9 +44,9 @@ namespace UserModule_LANRERIX
                 }
 
                 __context__.SourceCodeLine = 4510;
-                SENDALARMREQUEST(__context__, _SplusNVRAM.PARAMETERSTFRB[matterAlarm + 1], 37, (ushort)(matterAlarm + 1));
+                SENDALARMREQUEST(__context__, _SplusNVRAM.PARAMETERSTFRB[CHANNEL + 1], 37, (ushort)(CHANNEL + 1));
                 __context__.SourceCodeLine = 4511;
-                z = 0;
+                WAITLOOP = 0;
                 __context__.SourceCodeLine = 4512;
                 __context__.SourceCodeLine = 4516;
                 while (Functions.TestForTrue(Functions.BoolToInt(_SplusNVRAM.WAITFORALARMSTATUS > 0)))
@@ -54,9 +54,9 @@ namespace UserModule_LANRERIX
                     __context__.SourceCodeLine = 4518;
                     Functions.Delay(5);
                     __context__.SourceCodeLine = 4519;
-                    z = (ushort)(z + 1);
+                    WAITLOOP = (ushort)(WAITLOOP + 1);
                     __context__.SourceCodeLine = 4520;
-                    if (Functions.TestForTrue(Functions.BoolToInt(z > 600)))
+                    if (Functions.TestForTrue(Functions.BoolToInt(WAITLOOP > 600)))
                     {
                         __context__.SourceCodeLine = 4521;
                         break;
@@ -65,9 +65,9 @@ namespace UserModule_LANRERIX
                 }
 
                 __context__.SourceCodeLine = 4524;
-                SENDALARMREQUEST(__context__, _SplusNVRAM.PARAMETERSPTDETECTVOUTRB[matterAlarm], 39, matterAlarm);
+                SENDALARMREQUEST(__context__, _SplusNVRAM.PARAMETERSPTDETECTVOUTRB[CHANNEL], 39, CHANNEL);
                 __context__.SourceCodeLine = 4525;
-                z = 0;
+                WAITLOOP = 0;
                 __context__.SourceCodeLine = 4526;
                 __context__.SourceCodeLine = 4530;
                 while (Functions.TestForTrue(Functions.BoolToInt(_SplusNVRAM.WAITFORALARMSTATUS > 0)))
@@ -75,9 +75,9 @@ namespace UserModule_LANRERIX
                     __context__.SourceCodeLine = 4532;
                     Functions.Delay(5);
                     __context__.SourceCodeLine = 4533;
-                    z = (ushort)(z + 1);
+                    WAITLOOP = (ushort)(WAITLOOP + 1);
                     __context__.SourceCodeLine = 4534;
-                    if (Functions.TestForTrue(Functions.BoolToInt(z > 600)))
+                    if (Functions.TestForTrue(Functions.BoolToInt(WAITLOOP > 600)))
                     {
                         __context__.SourceCodeLine = 4535;
                         break;
@@ -86,9 +86,9 @@ namespace UserModule_LANRERIX
                 }
 
                 __context__.SourceCodeLine = 4538;
-                SENDALARMREQUEST(__context__, _SplusNVRAM.PARAMETERSPTDETECTVOUTRB[matterAlarm + 1], 39, (ushort)(matterAlarm + 1));
+                SENDALARMREQUEST(__context__, _SplusNVRAM.PARAMETERSPTDETECTVOUTRB[CHANNEL + 1], 39, (ushort)(CHANNEL + 1));
                 __context__.SourceCodeLine = 4539;
-                z = 0;
+                WAITLOOP = 0;
                 __context__.SourceCodeLine = 4540;
                 __context__.SourceCodeLine = 4544;
                 while (Functions.TestForTrue(Functions.BoolToInt(_SplusNVRAM.WAITFORALARMSTATUS > 0)))
@@ -96,9 +96,9 @@ namespace UserModule_LANRERIX
                     __context__.SourceCodeLine = 4546;
                     Functions.Delay(5);
                     __context__.SourceCodeLine = 4547;
-                    z = (ushort)(z + 1);
+                    WAITLOOP = (ushort)(WAITLOOP + 1);
                     __context__.SourceCodeLine = 4548;
-                    if (Functions.TestForTrue(Functions.BoolToInt(z > 600)))
+                    if (Functions.TestForTrue(Functions.BoolToInt(WAITLOOP > 600)))
                     {
                         __context__.SourceCodeLine = 4549;
                         break;
@@ -107,9 +107,9 @@ namespace UserModule_LANRERIX
                 }
 
                 __context__.SourceCodeLine = 4552;
-                SENDALARMREQUEST(__context__, _SplusNVRAM.PARAMETERSPTDETECTIOUTRB[matterAlarm], 48, matterAlarm);
+                SENDALARMREQUEST(__context__, _SplusNVRAM.PARAMETERSPTDETECTIOUTRB[CHANNEL], 48, CHANNEL);
                 __context__.SourceCodeLine = 4553;
-                z = 0;
+                WAITLOOP = 0;
                 __context__.SourceCodeLine = 4554;
                 __context__.SourceCodeLine = 4558;
                 while (Functions.TestForTrue(Functions.BoolToInt(_SplusNVRAM.WAITFORALARMSTATUS > 0)))
@@ -117,9 +117,9 @@ namespace UserModule_LANRERIX
                     __context__.SourceCodeLine = 4560;
                     Functions.Delay(5);
                     __context__.SourceCodeLine = 4561;
-                    z = (ushort)(z + 1);
+                    WAITLOOP = (ushort)(WAITLOOP + 1);
                     __context__.SourceCodeLine = 4562;
-                    if (Functions.TestForTrue(Functions.BoolToInt(z > 600)))
+                    if (Functions.TestForTrue(Functions.BoolToInt(WAITLOOP > 600)))
                     {
                         __context__.SourceCodeLine = 4563;
                         break;
@@ -128,9 +128,9 @@ namespace UserModule_LANRERIX
                 }
 
                 __context__.SourceCodeLine = 4565;
-                SENDALARMREQUEST(__context__, _SplusNVRAM.PARAMETERSPTDETECTIOUTRB[matterAlarm + 1], 48, (ushort)(matterAlarm + 1));
+                SENDALARMREQUEST(__context__, _SplusNVRAM.PARAMETERSPTDETECTIOUTRB[CHANNEL + 1], 48, (ushort)(CHANNEL + 1));
                 __context__.SourceCodeLine = 4566;
-                z = 0;
+                WAITLOOP = 0;
                 __context__.SourceCodeLine = 4567;
                 __context__.SourceCodeLine = 4572;
                 while (Functions.TestForTrue(Functions.BoolToInt(_SplusNVRAM.WAITFORALARMSTATUS > 0)))
@@ -138,9 +138,9 @@ namespace UserModule_LANRERIX
                     __context__.SourceCodeLine = 4574;
                     Functions.Delay(5);
                     __context__.SourceCodeLine = 4575;
-                    z = (ushort)(z + 1);
+                    WAITLOOP = (ushort)(WAITLOOP + 1);
                     __context__.SourceCodeLine = 4576;
-                    if (Functions.TestForTrue(Functions.BoolToInt(z > 600)))
+                    if (Functions.TestForTrue(Functions.BoolToInt(WAITLOOP > 600)))
                     {
                         __context__.SourceCodeLine = 4577;
                         break;
@@ -149,9 +149,9 @@ namespace UserModule_LANRERIX
                 }
 
                 __context__.SourceCodeLine = 4580;
-                SENDALARMREQUEST(__context__, _SplusNVRAM.PARAMETERSPTDETECTVINRB[matterAlarm], 51, matterAlarm);
+                SENDALARMREQUEST(__context__, _SplusNVRAM.PARAMETERSPTDETECTVINRB[CHANNEL], 51, CHANNEL);
                 __context__.SourceCodeLine = 4581;
-                z = 0;
+                WAITLOOP = 0;
                 __context__.SourceCodeLine = 4582;
                 __context__.SourceCodeLine = 4587;
                 while (Functions.TestForTrue(Functions.BoolToInt(_SplusNVRAM.WAITFORALARMSTATUS > 0)))
@@ -159,9 +159,9 @@ namespace UserModule_LANRERIX
                     __context__.SourceCodeLine = 4589;
                     Functions.Delay(5);
                     __context__.SourceCodeLine = 4590;
-                    z = (ushort)(z + 1);
+                    WAITLOOP = (ushort)(WAITLOOP + 1);
                     __context__.SourceCodeLine = 4591;
-                    if (Functions.TestForTrue(Functions.BoolToInt(z > 600)))
+                    if (Functions.TestForTrue(Functions.BoolToInt(WAITLOOP > 600)))
                     {
                         __context__.SourceCodeLine = 4592;
                         break;
@@ -170,9 +170,9 @@ namespace UserModule_LANRERIX
                 }
 
                 __context__.SourceCodeLine = 4594;
-                SENDALARMREQUEST(__context__, _SplusNVRAM.PARAMETERSPTDETECTVINRB[matterAlarm + 1], 51, (ushort)(matterAlarm + 1));
+                SENDALARMREQUEST(__context__, _SplusNVRAM.PARAMETERSPTDETECTVINRB[CHANNEL + 1], 51, (ushort)(CHANNEL + 1));
                 __context__.SourceCodeLine = 4595;
-                z = 0;
+                WAITLOOP = 0;
                 __context__.SourceCodeLine = 4596;
                 __context__.SourceCodeLine = 4600;
                 while (Functions.TestForTrue(Functions.BoolToInt(_SplusNVRAM.WAITFORALARMSTATUS > 0)))
@@ -180,9 +180,9 @@ namespace UserModule_LANRERIX
                     __context__.SourceCodeLine = 4602;
                     Functions.Delay(5);
                     __context__.SourceCodeLine = 4603;
-                    z = (ushort)(z + 1);
+                    WAITLOOP = (ushort)(WAITLOOP + 1);
                     __context__.SourceCodeLine = 4604;
-                    if (Functions.TestForTrue(Functions.BoolToInt(z > 600)))
+                    if (Functions.TestForTrue(Functions.BoolToInt(WAITLOOP > 600)))
                     {
                         __context__.SourceCodeLine = 4605;
                         break;
@@ -190,23 +190,23 @@ namespace UserModule_LANRERIX
                     __context__.SourceCodeLine = 4600;
                 }
             }
-            catch (System.Exception e_1)
+            catch (System.Exception e)
             {
-                ObjectCatchHandler(e_1);
+                ObjectCatchHandler(e);
             }
             finally
             {
-                ObjectFinallyHandler(e);
+                ObjectFinallyHandler(__SignalEventArg__);
             }
             return this;
         }
 
         object POLLALARMCLOCK_OnPush_22(object __EventInfo__)
         {
-            Crestron.Logos.SplusObjects.SignalEventArgs e = (Crestron.Logos.SplusObjects.SignalEventArgs)__EventInfo__;
+            Crestron.Logos.SplusObjects.SignalEventArgs __SignalEventArg__ = (Crestron.Logos.SplusObjects.SignalEventArgs)__EventInfo__;
             try
             {
-                SplusExecutionContext __context__ = SplusThreadStartCode(e);
+                SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
                 __context__.SourceCodeLine = 4616;
                 __context__.SourceCodeLine = 4621;
                 if (Functions.TestForTrue(Functions.BoolToInt(Functions.TestForTrue(Functions.BoolToInt(_SplusNVRAM.ALARMCLOCKIDX < 12)) && Functions.TestForTrue(Functions.BoolToInt(_SplusNVRAM.IN_PROGRESS == 0)))))
@@ -229,26 +229,26 @@ namespace UserModule_LANRERIX
                 else
                 {
                     __context__.SourceCodeLine = 4635;
-                    F_REQ_STATUS(__context__, (ushort)(_SplusNVRAM.ALARMCLOCKIDX - (ushort)(8)));
+                    F_REQ_STATUS(__context__, (ushort)(_SplusNVRAM.ALARMCLOCKIDX - 8));
                 }
             }
-            catch (System.Exception e_1)
+            catch (System.Exception e)
             {
-                ObjectCatchHandler(e_1);
+                ObjectCatchHandler(e);
             }
             finally
             {
-                ObjectFinallyHandler(e);
+                ObjectFinallyHandler(__SignalEventArg__);
             }
             return this;
         }
 
         object RX__DOLLAR___OnChange_23(object __EventInfo__)
         {
-            Crestron.Logos.SplusObjects.SignalEventArgs e = (Crestron.Logos.SplusObjects.SignalEventArgs)__EventInfo__;
+            Crestron.Logos.SplusObjects.SignalEventArgs __SignalEventArg__ = (Crestron.Logos.SplusObjects.SignalEventArgs)__EventInfo__;
             try
             {
-                SplusExecutionContext __context__ = SplusThreadStartCode(e);
+                SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
                 __context__.SourceCodeLine = 4647;
                 if (Functions.TestForTrue(_SplusNVRAM.SEMAPHORE))
                 {
@@ -303,13 +303,13 @@ namespace UserModule_LANRERIX
                     _SplusNVRAM.SEMAPHORE = (ushort)(1);
                 }
             }
-            catch (System.Exception e_1)
+            catch (System.Exception e)
             {
-                ObjectCatchHandler(e_1);
+                ObjectCatchHandler(e);
             }
             finally
             {
-                ObjectFinallyHandler(e);
+                ObjectFinallyHandler(__SignalEventArg__);
             }
             return this;
         }
@@ -318,20 +318,20 @@ namespace UserModule_LANRERIX
         {
             try
             {
-                Wait __context__ = (Wait)stateInfo;
-                SplusExecutionContext __thisContext__ = SplusThreadStartCode(__context__);
-                __context__.RemoveFromList();
-                __thisContext__.SourceCodeLine = 4660;
+                Wait __LocalWait__ = (Wait)stateInfo;
+                SplusExecutionContext __context__ = SplusThreadStartCode(__LocalWait__);
+                __LocalWait__.RemoveFromList();
+                __context__.SourceCodeLine = 4660;
                 _SplusNVRAM.WAITING = (ushort)(0);
-                __thisContext__.SourceCodeLine = 4661;
+                __context__.SourceCodeLine = 4661;
                 _SplusNVRAM.TXRXBUSY = (ushort)(0);
-                __thisContext__.SourceCodeLine = 4662;
+                __context__.SourceCodeLine = 4662;
                 TXRXBUSY_FB.Value = (ushort)(0);
-                __thisContext__.SourceCodeLine = 4663;
+                __context__.SourceCodeLine = 4663;
                 Functions.ProcessLogic();
-                __thisContext__.SourceCodeLine = 4664;
+                __context__.SourceCodeLine = 4664;
                 Functions.ClearBuffer(RX__DOLLAR__);
-                __thisContext__.SourceCodeLine = 4665;
+                __context__.SourceCodeLine = 4665;
                 CONNSTATUS__DOLLAR__.UpdateValue("Timeout Buffer cleared");
             }
             catch (System.Exception e)
