@@ -17,8 +17,8 @@ namespace UserModule_LANRERIX
             try
             {
                 SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
-                ushort __FN_CH_NORMIDX = 0;
-                ushort __FN_MODULE = 0;
+                ushort CHANNEL = 0;
+                ushort MODULE = 0;
                 
                 
                 __context__.SourceCodeLine = 3401;
@@ -30,37 +30,37 @@ namespace UserModule_LANRERIX
                     __context__.SourceCodeLine = 3410;
                     
                     __context__.SourceCodeLine = 3414;
-                    __FN_CH_NORMIDX = (ushort) ( Functions.GetLastModifiedArrayIndex( __SignalEventArg__ ) ) ; 
+                    CHANNEL = (ushort) ( Functions.GetLastModifiedArrayIndex( __SignalEventArg__ ) ) ; 
                     __context__.SourceCodeLine = 3416;
-                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( _SplusNVRAM.INPUTENABLED[ __FN_CH_NORMIDX ] == 0 ) )  ) ) 
+                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( _SplusNVRAM.INPUTENABLED[ CHANNEL ] == 0 ) )  ) ) 
                         { 
                         __context__.SourceCodeLine = 3418;
                         _SplusNVRAM.IN_PROGRESS = (ushort) ( 0 ) ; 
                         __context__.SourceCodeLine = 3419;
                         SYSTEMBUSY_FB  .Value = (ushort) ( _SplusNVRAM.IN_PROGRESS ) ; 
                         __context__.SourceCodeLine = 3420;
-                        MakeString ( VOLDB__DOLLAR__ [ __FN_CH_NORMIDX], "Not Present") ; 
+                        MakeString ( VOLDB__DOLLAR__ [ CHANNEL], "Not Present") ; 
                         __context__.SourceCodeLine = 3422;
                         Functions.TerminateEvent ( ) ; 
                         } 
                     
                     __context__.SourceCodeLine = 3427;
-                    __FN_MODULE = (ushort) ( CONVERTCHANNELTOMODULE( __context__ , __FN_CH_NORMIDX ) ) ; 
+                    MODULE = (ushort) ( CONVERTCHANNELTOMODULE( __context__ , CHANNEL ) ) ; 
                     __context__.SourceCodeLine = 3430;
                     if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( _SplusNVRAM.IN_PROGRESS == 1 ) )  ) ) 
                         { 
                         __context__.SourceCodeLine = 3433;
-                        _SplusNVRAM.RCVDID = (ushort) ( __FN_MODULE ) ; 
+                        _SplusNVRAM.RCVDID = (ushort) ( MODULE ) ; 
                         __context__.SourceCodeLine = 3435;
-                        if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( _SplusNVRAM.VOLVALCHDB[ __FN_CH_NORMIDX ] < 6 ) )  ) ) 
+                        if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( _SplusNVRAM.VOLVALCHDB[ CHANNEL ] < 6 ) )  ) ) 
                             { 
                             __context__.SourceCodeLine = 3438;
-                            if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( MUTESTATUS_FB[ __FN_CH_NORMIDX ]  .Value == 1 ) )  ) ) 
+                            if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( MUTESTATUS_FB[ CHANNEL ]  .Value == 1 ) )  ) ) 
                                 { 
                                 __context__.SourceCodeLine = 3440;
                                 _SplusNVRAM.COMMANDTYPE = (ushort) ( 87 ) ; 
                                 __context__.SourceCodeLine = 3442;
-                                if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( __FN_MODULE == 0 ) )  ) ) 
+                                if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( MODULE == 0 ) )  ) ) 
                                     {
                                     __context__.SourceCodeLine = 3443;
                                     _SplusNVRAM.STARTADDRESS__DOLLAR__  .UpdateValue ( "\x00\x07\x00\x05"  ) ;
@@ -69,7 +69,7 @@ namespace UserModule_LANRERIX
                                 else 
                                     {
                                     __context__.SourceCodeLine = 3444;
-                                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( __FN_MODULE == 1 ) )  ) ) 
+                                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( MODULE == 1 ) )  ) ) 
                                         {
                                         __context__.SourceCodeLine = 3445;
                                         _SplusNVRAM.STARTADDRESS__DOLLAR__  .UpdateValue ( "\u0000\u0007\u0010\u0005"  ) ;
@@ -78,7 +78,7 @@ namespace UserModule_LANRERIX
                                     else 
                                         {
                                         __context__.SourceCodeLine = 3446;
-                                        if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( __FN_MODULE == 2 ) )  ) ) 
+                                        if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( MODULE == 2 ) )  ) ) 
                                             {
                                             __context__.SourceCodeLine = 3447;
                                             _SplusNVRAM.STARTADDRESS__DOLLAR__  .UpdateValue ( "\x00\x07\x20\x05"  ) ;
@@ -87,7 +87,7 @@ namespace UserModule_LANRERIX
                                         else 
                                             {
                                             __context__.SourceCodeLine = 3448;
-                                            if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( __FN_MODULE == 3 ) )  ) ) 
+                                            if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( MODULE == 3 ) )  ) ) 
                                                 {
                                                 __context__.SourceCodeLine = 3449;
                                                 _SplusNVRAM.STARTADDRESS__DOLLAR__  .UpdateValue ( "\x00\x07\x30\x05"  ) ;
@@ -106,7 +106,7 @@ namespace UserModule_LANRERIX
                                 __context__.SourceCodeLine = 3454;
                                 SEND ( __context__  ) ; 
                                 __context__.SourceCodeLine = 3455;
-                                MUTESTATUS_FB [ __FN_CH_NORMIDX]  .Value = (ushort) ( 0 ) ; 
+                                MUTESTATUS_FB [ CHANNEL]  .Value = (ushort) ( 0 ) ; 
                                 __context__.SourceCodeLine = 3456;
                                 Functions.Delay (  (int) ( 20 ) ) ; 
                                 } 
@@ -114,24 +114,24 @@ namespace UserModule_LANRERIX
                             __context__.SourceCodeLine = 3461;
                             _SplusNVRAM.COMMANDTYPE = (ushort) ( 87 ) ; 
                             __context__.SourceCodeLine = 3464;
-                            _SplusNVRAM.STARTADDRESS__DOLLAR__  .UpdateValue ( GETDSPSAFEADDRESS( __context__ , __FN_MODULE )  ) ; 
+                            _SplusNVRAM.STARTADDRESS__DOLLAR__  .UpdateValue ( GETDSPSAFEADDRESS( __context__ , MODULE )  ) ; 
                             __context__.SourceCodeLine = 3466;
-                            _SplusNVRAM.VOLVALCHDB[ __FN_CH_NORMIDX ]    = (short) ( _SplusNVRAM.VOLVALCHDB[ __FN_CH_NORMIDX ] + 1 ) ; 
+                            _SplusNVRAM.VOLVALCHDB[ CHANNEL ]    = (short) ( _SplusNVRAM.VOLVALCHDB[ CHANNEL ] + 1 ) ; 
                             __context__.SourceCodeLine = 3467;
-                            _SplusNVRAM.VOLVALCH[ __FN_CH_NORMIDX ]    = (int) ( DBTOLONGINT( __context__ , (short)( _SplusNVRAM.VOLVALCHDB[ __FN_CH_NORMIDX ] ) ) ) ; 
+                            _SplusNVRAM.VOLVALCH[ CHANNEL ]    = (int) ( DBTOLONGINT( __context__ , (short)( _SplusNVRAM.VOLVALCHDB[ CHANNEL ] ) ) ) ; 
                             __context__.SourceCodeLine = 3469;
                             
                             __context__.SourceCodeLine = 3474;
                             _SplusNVRAM.SIZE__DOLLAR__  .UpdateValue ( "\x06\x00"  ) ; 
                             __context__.SourceCodeLine = 3476;
-                            switch ((int)__FN_CH_NORMIDX)
+                            switch ((int)CHANNEL)
                             
                                 { 
                                 case 1 : 
                                     
                                     {
                                     __context__.SourceCodeLine = 3480;
-                                    _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( _SplusNVRAM.STARTADDRESSVOLUMECH1__DOLLAR__ [ _SplusNVRAM.ACTIVEPRESET[ (int)( __FN_MODULE + 1 ) ] ] + SERIALIZE( __context__ , (uint)( _SplusNVRAM.VOLVALCH[ __FN_CH_NORMIDX ] )  )  ) ;
+                                    _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( _SplusNVRAM.STARTADDRESSVOLUMECH1__DOLLAR__ [ _SplusNVRAM.ACTIVEPRESET[ (int)( MODULE + 1 ) ] ] + SERIALIZE( __context__ , (uint)( _SplusNVRAM.VOLVALCH[ CHANNEL ] )  )  ) ;
                                     
                                     }
                                     
@@ -140,7 +140,7 @@ namespace UserModule_LANRERIX
                                     
                                     {
                                     __context__.SourceCodeLine = 3484;
-                                    _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( _SplusNVRAM.STARTADDRESSVOLUMECH2__DOLLAR__ [ _SplusNVRAM.ACTIVEPRESET[ (int)( __FN_MODULE + 1 ) ] ] + SERIALIZE( __context__ , (uint)( _SplusNVRAM.VOLVALCH[ __FN_CH_NORMIDX ] )  )  ) ;
+                                    _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( _SplusNVRAM.STARTADDRESSVOLUMECH2__DOLLAR__ [ _SplusNVRAM.ACTIVEPRESET[ (int)( MODULE + 1 ) ] ] + SERIALIZE( __context__ , (uint)( _SplusNVRAM.VOLVALCH[ CHANNEL ] )  )  ) ;
                                     
                                     }
                                     
@@ -149,7 +149,7 @@ namespace UserModule_LANRERIX
                                     
                                     {
                                     __context__.SourceCodeLine = 3488;
-                                    _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( _SplusNVRAM.STARTADDRESSVOLUMECH3__DOLLAR__ [ _SplusNVRAM.ACTIVEPRESET[ (int)( __FN_MODULE + 1 ) ] ] + SERIALIZE( __context__ , (uint)( _SplusNVRAM.VOLVALCH[ __FN_CH_NORMIDX ] )  )  ) ;
+                                    _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( _SplusNVRAM.STARTADDRESSVOLUMECH3__DOLLAR__ [ _SplusNVRAM.ACTIVEPRESET[ (int)( MODULE + 1 ) ] ] + SERIALIZE( __context__ , (uint)( _SplusNVRAM.VOLVALCH[ CHANNEL ] )  )  ) ;
                                     
                                     }
                                     
@@ -158,7 +158,7 @@ namespace UserModule_LANRERIX
                                     
                                     {
                                     __context__.SourceCodeLine = 3492;
-                                    _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( _SplusNVRAM.STARTADDRESSVOLUMECH4__DOLLAR__ [ _SplusNVRAM.ACTIVEPRESET[ (int)( __FN_MODULE + 1 ) ] ] + SERIALIZE( __context__ , (uint)( _SplusNVRAM.VOLVALCH[ __FN_CH_NORMIDX ] )  )  ) ;
+                                    _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( _SplusNVRAM.STARTADDRESSVOLUMECH4__DOLLAR__ [ _SplusNVRAM.ACTIVEPRESET[ (int)( MODULE + 1 ) ] ] + SERIALIZE( __context__ , (uint)( _SplusNVRAM.VOLVALCH[ CHANNEL ] )  )  ) ;
                                     
                                     }
                                     
@@ -167,7 +167,7 @@ namespace UserModule_LANRERIX
                                     
                                     {
                                     __context__.SourceCodeLine = 3496;
-                                    _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( _SplusNVRAM.STARTADDRESSVOLUMECH5__DOLLAR__ [ _SplusNVRAM.ACTIVEPRESET[ (int)( __FN_MODULE + 1 ) ] ] + SERIALIZE( __context__ , (uint)( _SplusNVRAM.VOLVALCH[ __FN_CH_NORMIDX ] )  )  ) ;
+                                    _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( _SplusNVRAM.STARTADDRESSVOLUMECH5__DOLLAR__ [ _SplusNVRAM.ACTIVEPRESET[ (int)( MODULE + 1 ) ] ] + SERIALIZE( __context__ , (uint)( _SplusNVRAM.VOLVALCH[ CHANNEL ] )  )  ) ;
                                     
                                     }
                                     
@@ -176,7 +176,7 @@ namespace UserModule_LANRERIX
                                     
                                     {
                                     __context__.SourceCodeLine = 3500;
-                                    _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( _SplusNVRAM.STARTADDRESSVOLUMECH6__DOLLAR__ [ _SplusNVRAM.ACTIVEPRESET[ (int)( __FN_MODULE + 1 ) ] ] + SERIALIZE( __context__ , (uint)( _SplusNVRAM.VOLVALCH[ __FN_CH_NORMIDX ] )  )  ) ;
+                                    _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( _SplusNVRAM.STARTADDRESSVOLUMECH6__DOLLAR__ [ _SplusNVRAM.ACTIVEPRESET[ (int)( MODULE + 1 ) ] ] + SERIALIZE( __context__ , (uint)( _SplusNVRAM.VOLVALCH[ CHANNEL ] )  )  ) ;
                                     
                                     }
                                     
@@ -185,7 +185,7 @@ namespace UserModule_LANRERIX
                                     
                                     {
                                     __context__.SourceCodeLine = 3504;
-                                    _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( _SplusNVRAM.STARTADDRESSVOLUMECH7__DOLLAR__ [ _SplusNVRAM.ACTIVEPRESET[ (int)( __FN_MODULE + 1 ) ] ] + SERIALIZE( __context__ , (uint)( _SplusNVRAM.VOLVALCH[ __FN_CH_NORMIDX ] )  )  ) ;
+                                    _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( _SplusNVRAM.STARTADDRESSVOLUMECH7__DOLLAR__ [ _SplusNVRAM.ACTIVEPRESET[ (int)( MODULE + 1 ) ] ] + SERIALIZE( __context__ , (uint)( _SplusNVRAM.VOLVALCH[ CHANNEL ] )  )  ) ;
                                     
                                     }
                                     
@@ -194,7 +194,7 @@ namespace UserModule_LANRERIX
                                     
                                     {
                                     __context__.SourceCodeLine = 3508;
-                                    _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( _SplusNVRAM.STARTADDRESSVOLUMECH8__DOLLAR__ [ _SplusNVRAM.ACTIVEPRESET[ (int)( __FN_MODULE + 1 ) ] ] + SERIALIZE( __context__ , (uint)( _SplusNVRAM.VOLVALCH[ __FN_CH_NORMIDX ] )  )  ) ;
+                                    _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( _SplusNVRAM.STARTADDRESSVOLUMECH8__DOLLAR__ [ _SplusNVRAM.ACTIVEPRESET[ (int)( MODULE + 1 ) ] ] + SERIALIZE( __context__ , (uint)( _SplusNVRAM.VOLVALCH[ CHANNEL ] )  )  ) ;
                                     
                                     }
                                     
@@ -208,33 +208,33 @@ namespace UserModule_LANRERIX
                             __context__.SourceCodeLine = 3520;
                             SEND ( __context__  ) ; 
                             __context__.SourceCodeLine = 3525;
-                            VOLDISPLAY( __context__ , __FN_CH_NORMIDX, __FN_MODULE) ; 
+                            VOLDISPLAY( __context__ , CHANNEL, MODULE) ; 
                             __context__.SourceCodeLine = 3527;
                             Functions.Delay (  (int) ( 30 ) ) ; 
                             __context__.SourceCodeLine = 3529;
                             _SplusNVRAM.COMMANDTYPE = (ushort) ( 87 ) ; 
                             __context__.SourceCodeLine = 3530;
-                            _SplusNVRAM.STARTADDRESS__DOLLAR__  .UpdateValue ( GETDSPSAFEADDRESS( __context__ , __FN_MODULE )  ) ; 
+                            _SplusNVRAM.STARTADDRESS__DOLLAR__  .UpdateValue ( GETDSPSAFEADDRESS( __context__ , MODULE )  ) ; 
                             __context__.SourceCodeLine = 3531;
                             _SplusNVRAM.SIZE__DOLLAR__  .UpdateValue ( "\x06\x00"  ) ; 
                             __context__.SourceCodeLine = 3533;
-                            while ( Functions.TestForTrue  ( ( Functions.BoolToInt (Functions.TestForTrue  ( ( Functions.BoolToInt ( _SplusNVRAM.VOLVALCHDB[ __FN_CH_NORMIDX ] < 6 ) )  ) && Functions.TestForTrue  ( ( Functions.BoolToInt ( CHVOL_P[ __FN_CH_NORMIDX ]  .Value == 1 ) )  ) ) )  ) ) 
+                            while ( Functions.TestForTrue  ( ( Functions.BoolToInt (Functions.TestForTrue  ( ( Functions.BoolToInt ( _SplusNVRAM.VOLVALCHDB[ CHANNEL ] < 6 ) )  ) && Functions.TestForTrue  ( ( Functions.BoolToInt ( CHVOL_P[ CHANNEL ]  .Value == 1 ) )  ) ) )  ) ) 
                                 { 
                                 __context__.SourceCodeLine = 3535;
-                                _SplusNVRAM.VOLVALCHDB[ __FN_CH_NORMIDX ]    = (short) ( _SplusNVRAM.VOLVALCHDB[ __FN_CH_NORMIDX ] + 1 ) ; 
+                                _SplusNVRAM.VOLVALCHDB[ CHANNEL ]    = (short) ( _SplusNVRAM.VOLVALCHDB[ CHANNEL ] + 1 ) ; 
                                 __context__.SourceCodeLine = 3536;
-                                _SplusNVRAM.VOLVALCH[ __FN_CH_NORMIDX ]    = (int) ( DBTOLONGINT( __context__ , (short)( _SplusNVRAM.VOLVALCHDB[ __FN_CH_NORMIDX ] ) ) ) ; 
+                                _SplusNVRAM.VOLVALCH[ CHANNEL ]    = (int) ( DBTOLONGINT( __context__ , (short)( _SplusNVRAM.VOLVALCHDB[ CHANNEL ] ) ) ) ; 
                                 __context__.SourceCodeLine = 3538;
                                 
                                 __context__.SourceCodeLine = 3542;
-                                switch ((int)__FN_CH_NORMIDX)
+                                switch ((int)CHANNEL)
                                 
                                     { 
                                     case 1 : 
                                         
                                         {
                                         __context__.SourceCodeLine = 3546;
-                                        _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( _SplusNVRAM.STARTADDRESSVOLUMECH1__DOLLAR__ [ _SplusNVRAM.ACTIVEPRESET[ (int)( __FN_MODULE + 1 ) ] ] + SERIALIZE( __context__ , (uint)( _SplusNVRAM.VOLVALCH[ __FN_CH_NORMIDX ] )  )  ) ;
+                                        _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( _SplusNVRAM.STARTADDRESSVOLUMECH1__DOLLAR__ [ _SplusNVRAM.ACTIVEPRESET[ (int)( MODULE + 1 ) ] ] + SERIALIZE( __context__ , (uint)( _SplusNVRAM.VOLVALCH[ CHANNEL ] )  )  ) ;
                                         
                                         }
                                         
@@ -243,7 +243,7 @@ namespace UserModule_LANRERIX
                                         
                                         {
                                         __context__.SourceCodeLine = 3550;
-                                        _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( _SplusNVRAM.STARTADDRESSVOLUMECH2__DOLLAR__ [ _SplusNVRAM.ACTIVEPRESET[ (int)( __FN_MODULE + 1 ) ] ] + SERIALIZE( __context__ , (uint)( _SplusNVRAM.VOLVALCH[ __FN_CH_NORMIDX ] )  )  ) ;
+                                        _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( _SplusNVRAM.STARTADDRESSVOLUMECH2__DOLLAR__ [ _SplusNVRAM.ACTIVEPRESET[ (int)( MODULE + 1 ) ] ] + SERIALIZE( __context__ , (uint)( _SplusNVRAM.VOLVALCH[ CHANNEL ] )  )  ) ;
                                         
                                         }
                                         
@@ -252,7 +252,7 @@ namespace UserModule_LANRERIX
                                         
                                         {
                                         __context__.SourceCodeLine = 3554;
-                                        _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( _SplusNVRAM.STARTADDRESSVOLUMECH3__DOLLAR__ [ _SplusNVRAM.ACTIVEPRESET[ (int)( __FN_MODULE + 1 ) ] ] + SERIALIZE( __context__ , (uint)( _SplusNVRAM.VOLVALCH[ __FN_CH_NORMIDX ] )  )  ) ;
+                                        _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( _SplusNVRAM.STARTADDRESSVOLUMECH3__DOLLAR__ [ _SplusNVRAM.ACTIVEPRESET[ (int)( MODULE + 1 ) ] ] + SERIALIZE( __context__ , (uint)( _SplusNVRAM.VOLVALCH[ CHANNEL ] )  )  ) ;
                                         
                                         }
                                         
@@ -261,7 +261,7 @@ namespace UserModule_LANRERIX
                                         
                                         {
                                         __context__.SourceCodeLine = 3558;
-                                        _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( _SplusNVRAM.STARTADDRESSVOLUMECH4__DOLLAR__ [ _SplusNVRAM.ACTIVEPRESET[ (int)( __FN_MODULE + 1 ) ] ] + SERIALIZE( __context__ , (uint)( _SplusNVRAM.VOLVALCH[ __FN_CH_NORMIDX ] )  )  ) ;
+                                        _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( _SplusNVRAM.STARTADDRESSVOLUMECH4__DOLLAR__ [ _SplusNVRAM.ACTIVEPRESET[ (int)( MODULE + 1 ) ] ] + SERIALIZE( __context__ , (uint)( _SplusNVRAM.VOLVALCH[ CHANNEL ] )  )  ) ;
                                         
                                         }
                                         
@@ -270,7 +270,7 @@ namespace UserModule_LANRERIX
                                         
                                         {
                                         __context__.SourceCodeLine = 3562;
-                                        _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( _SplusNVRAM.STARTADDRESSVOLUMECH5__DOLLAR__ [ _SplusNVRAM.ACTIVEPRESET[ (int)( __FN_MODULE + 1 ) ] ] + SERIALIZE( __context__ , (uint)( _SplusNVRAM.VOLVALCH[ __FN_CH_NORMIDX ] )  )  ) ;
+                                        _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( _SplusNVRAM.STARTADDRESSVOLUMECH5__DOLLAR__ [ _SplusNVRAM.ACTIVEPRESET[ (int)( MODULE + 1 ) ] ] + SERIALIZE( __context__ , (uint)( _SplusNVRAM.VOLVALCH[ CHANNEL ] )  )  ) ;
                                         
                                         }
                                         
@@ -279,7 +279,7 @@ namespace UserModule_LANRERIX
                                         
                                         {
                                         __context__.SourceCodeLine = 3566;
-                                        _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( _SplusNVRAM.STARTADDRESSVOLUMECH6__DOLLAR__ [ _SplusNVRAM.ACTIVEPRESET[ (int)( __FN_MODULE + 1 ) ] ] + SERIALIZE( __context__ , (uint)( _SplusNVRAM.VOLVALCH[ __FN_CH_NORMIDX ] )  )  ) ;
+                                        _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( _SplusNVRAM.STARTADDRESSVOLUMECH6__DOLLAR__ [ _SplusNVRAM.ACTIVEPRESET[ (int)( MODULE + 1 ) ] ] + SERIALIZE( __context__ , (uint)( _SplusNVRAM.VOLVALCH[ CHANNEL ] )  )  ) ;
                                         
                                         }
                                         
@@ -288,7 +288,7 @@ namespace UserModule_LANRERIX
                                         
                                         {
                                         __context__.SourceCodeLine = 3570;
-                                        _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( _SplusNVRAM.STARTADDRESSVOLUMECH7__DOLLAR__ [ _SplusNVRAM.ACTIVEPRESET[ (int)( __FN_MODULE + 1 ) ] ] + SERIALIZE( __context__ , (uint)( _SplusNVRAM.VOLVALCH[ __FN_CH_NORMIDX ] )  )  ) ;
+                                        _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( _SplusNVRAM.STARTADDRESSVOLUMECH7__DOLLAR__ [ _SplusNVRAM.ACTIVEPRESET[ (int)( MODULE + 1 ) ] ] + SERIALIZE( __context__ , (uint)( _SplusNVRAM.VOLVALCH[ CHANNEL ] )  )  ) ;
                                         
                                         }
                                         
@@ -297,7 +297,7 @@ namespace UserModule_LANRERIX
                                         
                                         {
                                         __context__.SourceCodeLine = 3574;
-                                        _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( _SplusNVRAM.STARTADDRESSVOLUMECH8__DOLLAR__ [ _SplusNVRAM.ACTIVEPRESET[ (int)( __FN_MODULE + 1 ) ] ] + SERIALIZE( __context__ , (uint)( _SplusNVRAM.VOLVALCH[ __FN_CH_NORMIDX ] )  )  ) ;
+                                        _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( _SplusNVRAM.STARTADDRESSVOLUMECH8__DOLLAR__ [ _SplusNVRAM.ACTIVEPRESET[ (int)( MODULE + 1 ) ] ] + SERIALIZE( __context__ , (uint)( _SplusNVRAM.VOLVALCH[ CHANNEL ] )  )  ) ;
                                         
                                         }
                                         
@@ -310,12 +310,12 @@ namespace UserModule_LANRERIX
                                 __context__.SourceCodeLine = 3579;
                                 Functions.Delay (  (int) ( 10 ) ) ; 
                                 __context__.SourceCodeLine = 3582;
-                                VOLDISPLAY( __context__ , __FN_CH_NORMIDX, __FN_MODULE) ; 
+                                VOLDISPLAY( __context__ , CHANNEL, MODULE) ; 
                                 __context__.SourceCodeLine = 3533;
                                 } 
                             
                             __context__.SourceCodeLine = 3586;
-                            VOLUMEWRITEUSERAREA( __context__ , __FN_MODULE, __FN_CH_NORMIDX) ; 
+                            VOLUMEWRITEUSERAREA( __context__ , MODULE, CHANNEL) ; 
                             } 
                         
                         } 
@@ -344,8 +344,8 @@ namespace UserModule_LANRERIX
             try
             {
                 SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
-                ushort __FN_CH_NORMIDX = 0;
-                ushort __FN_MODULE = 0;
+                ushort CHANNEL = 0;
+                ushort MODULE = 0;
                 
                 
                 __context__.SourceCodeLine = 3621;
@@ -357,37 +357,37 @@ namespace UserModule_LANRERIX
                     __context__.SourceCodeLine = 3630;
                     
                     __context__.SourceCodeLine = 3634;
-                    __FN_CH_NORMIDX = (ushort) ( Functions.GetLastModifiedArrayIndex( __SignalEventArg__ ) ) ; 
+                    CHANNEL = (ushort) ( Functions.GetLastModifiedArrayIndex( __SignalEventArg__ ) ) ; 
                     __context__.SourceCodeLine = 3636;
-                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( _SplusNVRAM.INPUTENABLED[ __FN_CH_NORMIDX ] == 0 ) )  ) ) 
+                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( _SplusNVRAM.INPUTENABLED[ CHANNEL ] == 0 ) )  ) ) 
                         { 
                         __context__.SourceCodeLine = 3638;
                         _SplusNVRAM.IN_PROGRESS = (ushort) ( 0 ) ; 
                         __context__.SourceCodeLine = 3639;
                         SYSTEMBUSY_FB  .Value = (ushort) ( _SplusNVRAM.IN_PROGRESS ) ; 
                         __context__.SourceCodeLine = 3640;
-                        MakeString ( VOLDB__DOLLAR__ [ __FN_CH_NORMIDX], "Not Present") ; 
+                        MakeString ( VOLDB__DOLLAR__ [ CHANNEL], "Not Present") ; 
                         __context__.SourceCodeLine = 3642;
                         Functions.TerminateEvent ( ) ; 
                         } 
                     
                     __context__.SourceCodeLine = 3647;
-                    __FN_MODULE = (ushort) ( CONVERTCHANNELTOMODULE( __context__ , __FN_CH_NORMIDX ) ) ; 
+                    MODULE = (ushort) ( CONVERTCHANNELTOMODULE( __context__ , CHANNEL ) ) ; 
                     __context__.SourceCodeLine = 3650;
                     if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( _SplusNVRAM.IN_PROGRESS == 1 ) )  ) ) 
                         { 
                         __context__.SourceCodeLine = 3653;
-                        _SplusNVRAM.RCVDID = (ushort) ( __FN_MODULE ) ; 
+                        _SplusNVRAM.RCVDID = (ushort) ( MODULE ) ; 
                         __context__.SourceCodeLine = 3655;
-                        if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( _SplusNVRAM.VOLVALCHDB[ __FN_CH_NORMIDX ] > -40 ) )  ) ) 
+                        if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( _SplusNVRAM.VOLVALCHDB[ CHANNEL ] > -40 ) )  ) ) 
                             { 
                             __context__.SourceCodeLine = 3658;
-                            if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( MUTESTATUS_FB[ __FN_CH_NORMIDX ]  .Value == 1 ) )  ) ) 
+                            if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( MUTESTATUS_FB[ CHANNEL ]  .Value == 1 ) )  ) ) 
                                 { 
                                 __context__.SourceCodeLine = 3660;
                                 _SplusNVRAM.COMMANDTYPE = (ushort) ( 87 ) ; 
                                 __context__.SourceCodeLine = 3662;
-                                if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( __FN_MODULE == 0 ) )  ) ) 
+                                if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( MODULE == 0 ) )  ) ) 
                                     {
                                     __context__.SourceCodeLine = 3663;
                                     _SplusNVRAM.STARTADDRESS__DOLLAR__  .UpdateValue ( "\x00\x07\x00\x05"  ) ;
@@ -396,7 +396,7 @@ namespace UserModule_LANRERIX
                                 else 
                                     {
                                     __context__.SourceCodeLine = 3664;
-                                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( __FN_MODULE == 1 ) )  ) ) 
+                                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( MODULE == 1 ) )  ) ) 
                                         {
                                         __context__.SourceCodeLine = 3665;
                                         _SplusNVRAM.STARTADDRESS__DOLLAR__  .UpdateValue ( "\u0000\u0007\u0010\u0005"  ) ;
@@ -405,7 +405,7 @@ namespace UserModule_LANRERIX
                                     else 
                                         {
                                         __context__.SourceCodeLine = 3666;
-                                        if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( __FN_MODULE == 2 ) )  ) ) 
+                                        if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( MODULE == 2 ) )  ) ) 
                                             {
                                             __context__.SourceCodeLine = 3667;
                                             _SplusNVRAM.STARTADDRESS__DOLLAR__  .UpdateValue ( "\x00\x07\x20\x05"  ) ;
@@ -414,7 +414,7 @@ namespace UserModule_LANRERIX
                                         else 
                                             {
                                             __context__.SourceCodeLine = 3668;
-                                            if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( __FN_MODULE == 3 ) )  ) ) 
+                                            if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( MODULE == 3 ) )  ) ) 
                                                 {
                                                 __context__.SourceCodeLine = 3669;
                                                 _SplusNVRAM.STARTADDRESS__DOLLAR__  .UpdateValue ( "\x00\x07\x30\x05"  ) ;
@@ -433,7 +433,7 @@ namespace UserModule_LANRERIX
                                 __context__.SourceCodeLine = 3674;
                                 SEND ( __context__  ) ; 
                                 __context__.SourceCodeLine = 3675;
-                                MUTESTATUS_FB [ __FN_CH_NORMIDX]  .Value = (ushort) ( 0 ) ; 
+                                MUTESTATUS_FB [ CHANNEL]  .Value = (ushort) ( 0 ) ; 
                                 __context__.SourceCodeLine = 3676;
                                 Functions.Delay (  (int) ( 20 ) ) ; 
                                 } 
@@ -441,24 +441,24 @@ namespace UserModule_LANRERIX
                             __context__.SourceCodeLine = 3681;
                             _SplusNVRAM.COMMANDTYPE = (ushort) ( 87 ) ; 
                             __context__.SourceCodeLine = 3684;
-                            _SplusNVRAM.STARTADDRESS__DOLLAR__  .UpdateValue ( GETDSPSAFEADDRESS( __context__ , __FN_MODULE )  ) ; 
+                            _SplusNVRAM.STARTADDRESS__DOLLAR__  .UpdateValue ( GETDSPSAFEADDRESS( __context__ , MODULE )  ) ; 
                             __context__.SourceCodeLine = 3686;
-                            _SplusNVRAM.VOLVALCHDB[ __FN_CH_NORMIDX ]    = (short) ( _SplusNVRAM.VOLVALCHDB[ __FN_CH_NORMIDX ] - 1 ) ; 
+                            _SplusNVRAM.VOLVALCHDB[ CHANNEL ]    = (short) ( _SplusNVRAM.VOLVALCHDB[ CHANNEL ] - 1 ) ; 
                             __context__.SourceCodeLine = 3687;
-                            _SplusNVRAM.VOLVALCH[ __FN_CH_NORMIDX ]    = (int) ( DBTOLONGINT( __context__ , (short)( _SplusNVRAM.VOLVALCHDB[ __FN_CH_NORMIDX ] ) ) ) ; 
+                            _SplusNVRAM.VOLVALCH[ CHANNEL ]    = (int) ( DBTOLONGINT( __context__ , (short)( _SplusNVRAM.VOLVALCHDB[ CHANNEL ] ) ) ) ; 
                             __context__.SourceCodeLine = 3689;
                             
                             __context__.SourceCodeLine = 3694;
                             _SplusNVRAM.SIZE__DOLLAR__  .UpdateValue ( "\x06\x00"  ) ; 
                             __context__.SourceCodeLine = 3696;
-                            switch ((int)__FN_CH_NORMIDX)
+                            switch ((int)CHANNEL)
                             
                                 { 
                                 case 1 : 
                                     
                                     {
                                     __context__.SourceCodeLine = 3700;
-                                    _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( _SplusNVRAM.STARTADDRESSVOLUMECH1__DOLLAR__ [ _SplusNVRAM.ACTIVEPRESET[ (int)( __FN_MODULE + 1 ) ] ] + SERIALIZE( __context__ , (uint)( _SplusNVRAM.VOLVALCH[ __FN_CH_NORMIDX ] )  )  ) ;
+                                    _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( _SplusNVRAM.STARTADDRESSVOLUMECH1__DOLLAR__ [ _SplusNVRAM.ACTIVEPRESET[ (int)( MODULE + 1 ) ] ] + SERIALIZE( __context__ , (uint)( _SplusNVRAM.VOLVALCH[ CHANNEL ] )  )  ) ;
                                     
                                     }
                                     
@@ -467,7 +467,7 @@ namespace UserModule_LANRERIX
                                     
                                     {
                                     __context__.SourceCodeLine = 3704;
-                                    _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( _SplusNVRAM.STARTADDRESSVOLUMECH2__DOLLAR__ [ _SplusNVRAM.ACTIVEPRESET[ (int)( __FN_MODULE + 1 ) ] ] + SERIALIZE( __context__ , (uint)( _SplusNVRAM.VOLVALCH[ __FN_CH_NORMIDX ] )  )  ) ;
+                                    _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( _SplusNVRAM.STARTADDRESSVOLUMECH2__DOLLAR__ [ _SplusNVRAM.ACTIVEPRESET[ (int)( MODULE + 1 ) ] ] + SERIALIZE( __context__ , (uint)( _SplusNVRAM.VOLVALCH[ CHANNEL ] )  )  ) ;
                                     
                                     }
                                     
@@ -476,7 +476,7 @@ namespace UserModule_LANRERIX
                                     
                                     {
                                     __context__.SourceCodeLine = 3708;
-                                    _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( _SplusNVRAM.STARTADDRESSVOLUMECH3__DOLLAR__ [ _SplusNVRAM.ACTIVEPRESET[ (int)( __FN_MODULE + 1 ) ] ] + SERIALIZE( __context__ , (uint)( _SplusNVRAM.VOLVALCH[ __FN_CH_NORMIDX ] )  )  ) ;
+                                    _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( _SplusNVRAM.STARTADDRESSVOLUMECH3__DOLLAR__ [ _SplusNVRAM.ACTIVEPRESET[ (int)( MODULE + 1 ) ] ] + SERIALIZE( __context__ , (uint)( _SplusNVRAM.VOLVALCH[ CHANNEL ] )  )  ) ;
                                     
                                     }
                                     
@@ -485,7 +485,7 @@ namespace UserModule_LANRERIX
                                     
                                     {
                                     __context__.SourceCodeLine = 3712;
-                                    _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( _SplusNVRAM.STARTADDRESSVOLUMECH4__DOLLAR__ [ _SplusNVRAM.ACTIVEPRESET[ (int)( __FN_MODULE + 1 ) ] ] + SERIALIZE( __context__ , (uint)( _SplusNVRAM.VOLVALCH[ __FN_CH_NORMIDX ] )  )  ) ;
+                                    _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( _SplusNVRAM.STARTADDRESSVOLUMECH4__DOLLAR__ [ _SplusNVRAM.ACTIVEPRESET[ (int)( MODULE + 1 ) ] ] + SERIALIZE( __context__ , (uint)( _SplusNVRAM.VOLVALCH[ CHANNEL ] )  )  ) ;
                                     
                                     }
                                     
@@ -494,7 +494,7 @@ namespace UserModule_LANRERIX
                                     
                                     {
                                     __context__.SourceCodeLine = 3716;
-                                    _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( _SplusNVRAM.STARTADDRESSVOLUMECH5__DOLLAR__ [ _SplusNVRAM.ACTIVEPRESET[ (int)( __FN_MODULE + 1 ) ] ] + SERIALIZE( __context__ , (uint)( _SplusNVRAM.VOLVALCH[ __FN_CH_NORMIDX ] )  )  ) ;
+                                    _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( _SplusNVRAM.STARTADDRESSVOLUMECH5__DOLLAR__ [ _SplusNVRAM.ACTIVEPRESET[ (int)( MODULE + 1 ) ] ] + SERIALIZE( __context__ , (uint)( _SplusNVRAM.VOLVALCH[ CHANNEL ] )  )  ) ;
                                     
                                     }
                                     
@@ -503,7 +503,7 @@ namespace UserModule_LANRERIX
                                     
                                     {
                                     __context__.SourceCodeLine = 3720;
-                                    _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( _SplusNVRAM.STARTADDRESSVOLUMECH6__DOLLAR__ [ _SplusNVRAM.ACTIVEPRESET[ (int)( __FN_MODULE + 1 ) ] ] + SERIALIZE( __context__ , (uint)( _SplusNVRAM.VOLVALCH[ __FN_CH_NORMIDX ] )  )  ) ;
+                                    _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( _SplusNVRAM.STARTADDRESSVOLUMECH6__DOLLAR__ [ _SplusNVRAM.ACTIVEPRESET[ (int)( MODULE + 1 ) ] ] + SERIALIZE( __context__ , (uint)( _SplusNVRAM.VOLVALCH[ CHANNEL ] )  )  ) ;
                                     
                                     }
                                     
@@ -512,7 +512,7 @@ namespace UserModule_LANRERIX
                                     
                                     {
                                     __context__.SourceCodeLine = 3724;
-                                    _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( _SplusNVRAM.STARTADDRESSVOLUMECH7__DOLLAR__ [ _SplusNVRAM.ACTIVEPRESET[ (int)( __FN_MODULE + 1 ) ] ] + SERIALIZE( __context__ , (uint)( _SplusNVRAM.VOLVALCH[ __FN_CH_NORMIDX ] )  )  ) ;
+                                    _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( _SplusNVRAM.STARTADDRESSVOLUMECH7__DOLLAR__ [ _SplusNVRAM.ACTIVEPRESET[ (int)( MODULE + 1 ) ] ] + SERIALIZE( __context__ , (uint)( _SplusNVRAM.VOLVALCH[ CHANNEL ] )  )  ) ;
                                     
                                     }
                                     
@@ -521,7 +521,7 @@ namespace UserModule_LANRERIX
                                     
                                     {
                                     __context__.SourceCodeLine = 3728;
-                                    _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( _SplusNVRAM.STARTADDRESSVOLUMECH8__DOLLAR__ [ _SplusNVRAM.ACTIVEPRESET[ (int)( __FN_MODULE + 1 ) ] ] + SERIALIZE( __context__ , (uint)( _SplusNVRAM.VOLVALCH[ __FN_CH_NORMIDX ] )  )  ) ;
+                                    _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( _SplusNVRAM.STARTADDRESSVOLUMECH8__DOLLAR__ [ _SplusNVRAM.ACTIVEPRESET[ (int)( MODULE + 1 ) ] ] + SERIALIZE( __context__ , (uint)( _SplusNVRAM.VOLVALCH[ CHANNEL ] )  )  ) ;
                                     
                                     }
                                     
@@ -535,33 +535,33 @@ namespace UserModule_LANRERIX
                             __context__.SourceCodeLine = 3740;
                             SEND ( __context__  ) ; 
                             __context__.SourceCodeLine = 3745;
-                            VOLDISPLAY( __context__ , __FN_CH_NORMIDX, __FN_MODULE) ; 
+                            VOLDISPLAY( __context__ , CHANNEL, MODULE) ; 
                             __context__.SourceCodeLine = 3747;
                             Functions.Delay (  (int) ( 30 ) ) ; 
                             __context__.SourceCodeLine = 3749;
                             _SplusNVRAM.COMMANDTYPE = (ushort) ( 87 ) ; 
                             __context__.SourceCodeLine = 3750;
-                            _SplusNVRAM.STARTADDRESS__DOLLAR__  .UpdateValue ( GETDSPSAFEADDRESS( __context__ , __FN_MODULE )  ) ; 
+                            _SplusNVRAM.STARTADDRESS__DOLLAR__  .UpdateValue ( GETDSPSAFEADDRESS( __context__ , MODULE )  ) ; 
                             __context__.SourceCodeLine = 3751;
                             _SplusNVRAM.SIZE__DOLLAR__  .UpdateValue ( "\x06\x00"  ) ; 
                             __context__.SourceCodeLine = 3753;
-                            while ( Functions.TestForTrue  ( ( Functions.BoolToInt (Functions.TestForTrue  ( ( Functions.BoolToInt ( _SplusNVRAM.VOLVALCHDB[ __FN_CH_NORMIDX ] > -40 ) )  ) && Functions.TestForTrue  ( ( Functions.BoolToInt ( CHVOL_M[ __FN_CH_NORMIDX ]  .Value == 1 ) )  ) ) )  ) ) 
+                            while ( Functions.TestForTrue  ( ( Functions.BoolToInt (Functions.TestForTrue  ( ( Functions.BoolToInt ( _SplusNVRAM.VOLVALCHDB[ CHANNEL ] > -40 ) )  ) && Functions.TestForTrue  ( ( Functions.BoolToInt ( CHVOL_M[ CHANNEL ]  .Value == 1 ) )  ) ) )  ) ) 
                                 { 
                                 __context__.SourceCodeLine = 3755;
-                                _SplusNVRAM.VOLVALCHDB[ __FN_CH_NORMIDX ]    = (short) ( _SplusNVRAM.VOLVALCHDB[ __FN_CH_NORMIDX ] - 1 ) ; 
+                                _SplusNVRAM.VOLVALCHDB[ CHANNEL ]    = (short) ( _SplusNVRAM.VOLVALCHDB[ CHANNEL ] - 1 ) ; 
                                 __context__.SourceCodeLine = 3756;
-                                _SplusNVRAM.VOLVALCH[ __FN_CH_NORMIDX ]    = (int) ( DBTOLONGINT( __context__ , (short)( _SplusNVRAM.VOLVALCHDB[ __FN_CH_NORMIDX ] ) ) ) ; 
+                                _SplusNVRAM.VOLVALCH[ CHANNEL ]    = (int) ( DBTOLONGINT( __context__ , (short)( _SplusNVRAM.VOLVALCHDB[ CHANNEL ] ) ) ) ; 
                                 __context__.SourceCodeLine = 3758;
                                 
                                 __context__.SourceCodeLine = 3762;
-                                switch ((int)__FN_CH_NORMIDX)
+                                switch ((int)CHANNEL)
                                 
                                     { 
                                     case 1 : 
                                         
                                         {
                                         __context__.SourceCodeLine = 3766;
-                                        _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( _SplusNVRAM.STARTADDRESSVOLUMECH1__DOLLAR__ [ _SplusNVRAM.ACTIVEPRESET[ (int)( __FN_MODULE + 1 ) ] ] + SERIALIZE( __context__ , (uint)( _SplusNVRAM.VOLVALCH[ __FN_CH_NORMIDX ] )  )  ) ;
+                                        _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( _SplusNVRAM.STARTADDRESSVOLUMECH1__DOLLAR__ [ _SplusNVRAM.ACTIVEPRESET[ (int)( MODULE + 1 ) ] ] + SERIALIZE( __context__ , (uint)( _SplusNVRAM.VOLVALCH[ CHANNEL ] )  )  ) ;
                                         
                                         }
                                         
@@ -570,7 +570,7 @@ namespace UserModule_LANRERIX
                                         
                                         {
                                         __context__.SourceCodeLine = 3770;
-                                        _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( _SplusNVRAM.STARTADDRESSVOLUMECH2__DOLLAR__ [ _SplusNVRAM.ACTIVEPRESET[ (int)( __FN_MODULE + 1 ) ] ] + SERIALIZE( __context__ , (uint)( _SplusNVRAM.VOLVALCH[ __FN_CH_NORMIDX ] )  )  ) ;
+                                        _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( _SplusNVRAM.STARTADDRESSVOLUMECH2__DOLLAR__ [ _SplusNVRAM.ACTIVEPRESET[ (int)( MODULE + 1 ) ] ] + SERIALIZE( __context__ , (uint)( _SplusNVRAM.VOLVALCH[ CHANNEL ] )  )  ) ;
                                         
                                         }
                                         
@@ -579,7 +579,7 @@ namespace UserModule_LANRERIX
                                         
                                         {
                                         __context__.SourceCodeLine = 3774;
-                                        _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( _SplusNVRAM.STARTADDRESSVOLUMECH3__DOLLAR__ [ _SplusNVRAM.ACTIVEPRESET[ (int)( __FN_MODULE + 1 ) ] ] + SERIALIZE( __context__ , (uint)( _SplusNVRAM.VOLVALCH[ __FN_CH_NORMIDX ] )  )  ) ;
+                                        _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( _SplusNVRAM.STARTADDRESSVOLUMECH3__DOLLAR__ [ _SplusNVRAM.ACTIVEPRESET[ (int)( MODULE + 1 ) ] ] + SERIALIZE( __context__ , (uint)( _SplusNVRAM.VOLVALCH[ CHANNEL ] )  )  ) ;
                                         
                                         }
                                         
@@ -588,7 +588,7 @@ namespace UserModule_LANRERIX
                                         
                                         {
                                         __context__.SourceCodeLine = 3778;
-                                        _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( _SplusNVRAM.STARTADDRESSVOLUMECH4__DOLLAR__ [ _SplusNVRAM.ACTIVEPRESET[ (int)( __FN_MODULE + 1 ) ] ] + SERIALIZE( __context__ , (uint)( _SplusNVRAM.VOLVALCH[ __FN_CH_NORMIDX ] )  )  ) ;
+                                        _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( _SplusNVRAM.STARTADDRESSVOLUMECH4__DOLLAR__ [ _SplusNVRAM.ACTIVEPRESET[ (int)( MODULE + 1 ) ] ] + SERIALIZE( __context__ , (uint)( _SplusNVRAM.VOLVALCH[ CHANNEL ] )  )  ) ;
                                         
                                         }
                                         
@@ -597,7 +597,7 @@ namespace UserModule_LANRERIX
                                         
                                         {
                                         __context__.SourceCodeLine = 3782;
-                                        _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( _SplusNVRAM.STARTADDRESSVOLUMECH5__DOLLAR__ [ _SplusNVRAM.ACTIVEPRESET[ (int)( __FN_MODULE + 1 ) ] ] + SERIALIZE( __context__ , (uint)( _SplusNVRAM.VOLVALCH[ __FN_CH_NORMIDX ] )  )  ) ;
+                                        _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( _SplusNVRAM.STARTADDRESSVOLUMECH5__DOLLAR__ [ _SplusNVRAM.ACTIVEPRESET[ (int)( MODULE + 1 ) ] ] + SERIALIZE( __context__ , (uint)( _SplusNVRAM.VOLVALCH[ CHANNEL ] )  )  ) ;
                                         
                                         }
                                         
@@ -606,7 +606,7 @@ namespace UserModule_LANRERIX
                                         
                                         {
                                         __context__.SourceCodeLine = 3786;
-                                        _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( _SplusNVRAM.STARTADDRESSVOLUMECH6__DOLLAR__ [ _SplusNVRAM.ACTIVEPRESET[ (int)( __FN_MODULE + 1 ) ] ] + SERIALIZE( __context__ , (uint)( _SplusNVRAM.VOLVALCH[ __FN_CH_NORMIDX ] )  )  ) ;
+                                        _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( _SplusNVRAM.STARTADDRESSVOLUMECH6__DOLLAR__ [ _SplusNVRAM.ACTIVEPRESET[ (int)( MODULE + 1 ) ] ] + SERIALIZE( __context__ , (uint)( _SplusNVRAM.VOLVALCH[ CHANNEL ] )  )  ) ;
                                         
                                         }
                                         
@@ -615,7 +615,7 @@ namespace UserModule_LANRERIX
                                         
                                         {
                                         __context__.SourceCodeLine = 3790;
-                                        _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( _SplusNVRAM.STARTADDRESSVOLUMECH7__DOLLAR__ [ _SplusNVRAM.ACTIVEPRESET[ (int)( __FN_MODULE + 1 ) ] ] + SERIALIZE( __context__ , (uint)( _SplusNVRAM.VOLVALCH[ __FN_CH_NORMIDX ] )  )  ) ;
+                                        _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( _SplusNVRAM.STARTADDRESSVOLUMECH7__DOLLAR__ [ _SplusNVRAM.ACTIVEPRESET[ (int)( MODULE + 1 ) ] ] + SERIALIZE( __context__ , (uint)( _SplusNVRAM.VOLVALCH[ CHANNEL ] )  )  ) ;
                                         
                                         }
                                         
@@ -624,7 +624,7 @@ namespace UserModule_LANRERIX
                                         
                                         {
                                         __context__.SourceCodeLine = 3794;
-                                        _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( _SplusNVRAM.STARTADDRESSVOLUMECH8__DOLLAR__ [ _SplusNVRAM.ACTIVEPRESET[ (int)( __FN_MODULE + 1 ) ] ] + SERIALIZE( __context__ , (uint)( _SplusNVRAM.VOLVALCH[ __FN_CH_NORMIDX ] )  )  ) ;
+                                        _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( _SplusNVRAM.STARTADDRESSVOLUMECH8__DOLLAR__ [ _SplusNVRAM.ACTIVEPRESET[ (int)( MODULE + 1 ) ] ] + SERIALIZE( __context__ , (uint)( _SplusNVRAM.VOLVALCH[ CHANNEL ] )  )  ) ;
                                         
                                         }
                                         
@@ -637,12 +637,12 @@ namespace UserModule_LANRERIX
                                 __context__.SourceCodeLine = 3799;
                                 Functions.Delay (  (int) ( 10 ) ) ; 
                                 __context__.SourceCodeLine = 3802;
-                                VOLDISPLAY( __context__ , __FN_CH_NORMIDX, __FN_MODULE) ; 
+                                VOLDISPLAY( __context__ , CHANNEL, MODULE) ; 
                                 __context__.SourceCodeLine = 3753;
                                 } 
                             
                             __context__.SourceCodeLine = 3806;
-                            VOLUMEWRITEUSERAREA( __context__ , __FN_MODULE, __FN_CH_NORMIDX) ; 
+                            VOLUMEWRITEUSERAREA( __context__ , MODULE, CHANNEL) ; 
                             } 
                         
                         } 
@@ -671,11 +671,9 @@ namespace UserModule_LANRERIX
             try
             {
                 SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
-                ushort __FN_CH = 0;
-                ushort __FN_KANALE = 0;
-                ushort __FN_MODID = 0;
-                CrestronString __FN_MYMESSAGE;
-                 __FN_MYMESSAGE  = new CrestronString( CrestronStringEncoding.eEncodingASCII, 16, this );
+                ushort PRESETINDEX = 0;
+                ushort WAITLOOP = 0;
+                ushort MODULEID = 0;
                 
                 
                 __context__.SourceCodeLine = 3833;
@@ -686,13 +684,13 @@ namespace UserModule_LANRERIX
                     __context__.SourceCodeLine = 3836;
                     SYSTEMBUSY_FB  .Value = (ushort) ( _SplusNVRAM.IN_PROGRESS ) ; 
                     __context__.SourceCodeLine = 3838;
-                    __FN_MODID = (ushort) ( BASEMODULEID  .UshortValue ) ; 
+                    MODULEID = (ushort) ( BASEMODULEID  .UshortValue ) ; 
                     __context__.SourceCodeLine = 3839;
-                    _SplusNVRAM.RCVDID = (ushort) ( __FN_MODID ) ; 
+                    _SplusNVRAM.RCVDID = (ushort) ( MODULEID ) ; 
                     __context__.SourceCodeLine = 3841;
-                    __FN_CH = (ushort) ( Functions.GetLastModifiedArrayIndex( __SignalEventArg__ ) ) ; 
+                    PRESETINDEX = (ushort) ( Functions.GetLastModifiedArrayIndex( __SignalEventArg__ ) ) ; 
                     __context__.SourceCodeLine = 3843;
-                    _SplusNVRAM.PRESETBUSY = (ushort) ( __FN_CH ) ; 
+                    _SplusNVRAM.PRESETBUSY = (ushort) ( PRESETINDEX ) ; 
                     __context__.SourceCodeLine = 3847;
                     _SplusNVRAM.COMMANDTYPE = (ushort) ( 87 ) ; 
                     __context__.SourceCodeLine = 3849;
@@ -700,24 +698,24 @@ namespace UserModule_LANRERIX
                     __context__.SourceCodeLine = 3852;
                     _SplusNVRAM.SIZE__DOLLAR__  .UpdateValue ( Functions.Chr (  (int) ( 1 ) ) + "\x00"  ) ; 
                     __context__.SourceCodeLine = 3853;
-                    _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( Functions.Chr (  (int) ( (__FN_CH - 1) ) ) ) ; 
+                    _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( Functions.Chr (  (int) ( (PRESETINDEX - 1) ) ) ) ; 
                     __context__.SourceCodeLine = 3855;
                     SEND ( __context__  ) ; 
                     __context__.SourceCodeLine = 3857;
-                    PRESETDISPLAY( __context__ , __FN_CH, (ushort)( (__FN_MODID + 1) )) ; 
+                    PRESETDISPLAY( __context__ , PRESETINDEX, (ushort)( (MODULEID + 1) )) ; 
                     __context__.SourceCodeLine = 3858;
                     Functions.ProcessLogic ( ) ; 
                     __context__.SourceCodeLine = 3863;
-                    __FN_KANALE = (ushort) ( 0 ) ; 
+                    WAITLOOP = (ushort) ( 0 ) ; 
                     __context__.SourceCodeLine = 3865;
                     while ( Functions.TestForTrue  ( ( Functions.BoolToInt ( _SplusNVRAM.PRESETBUSY > 0 ) )  ) ) 
                         { 
                         __context__.SourceCodeLine = 3867;
                         Functions.Delay (  (int) ( 10 ) ) ; 
                         __context__.SourceCodeLine = 3868;
-                        __FN_KANALE = (ushort) ( (__FN_KANALE + 1) ) ; 
+                        WAITLOOP = (ushort) ( (WAITLOOP + 1) ) ; 
                         __context__.SourceCodeLine = 3869;
-                        if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( __FN_KANALE > 600 ) )  ) ) 
+                        if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( WAITLOOP > 600 ) )  ) ) 
                             {
                             __context__.SourceCodeLine = 3870;
                             break ; 
@@ -727,29 +725,29 @@ namespace UserModule_LANRERIX
                         } 
                     
                     __context__.SourceCodeLine = 3875;
-                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( __FN_KANALE < 600 ) )  ) ) 
+                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( WAITLOOP < 600 ) )  ) ) 
                         { 
                         __context__.SourceCodeLine = 3877;
-                        _SplusNVRAM.WAITFORPRESETADDRESS = (ushort) ( __FN_CH ) ; 
+                        _SplusNVRAM.WAITFORPRESETADDRESS = (ushort) ( PRESETINDEX ) ; 
                         __context__.SourceCodeLine = 3878;
                         _SplusNVRAM.COMMANDTYPE = (ushort) ( 82 ) ; 
                         __context__.SourceCodeLine = 3880;
-                        _SplusNVRAM.STARTADDRESS__DOLLAR__  .UpdateValue ( GETDEFINITIONTABLEADDRESS( __context__ , __FN_MODID, __FN_CH)  ) ; 
+                        _SplusNVRAM.STARTADDRESS__DOLLAR__  .UpdateValue ( GETDEFINITIONTABLEADDRESS( __context__ , MODULEID, PRESETINDEX)  ) ; 
                         __context__.SourceCodeLine = 3886;
                         _SplusNVRAM.SIZE__DOLLAR__  .UpdateValue ( "\x00\x02"  ) ; 
                         __context__.SourceCodeLine = 3888;
                         SEND ( __context__  ) ; 
                         __context__.SourceCodeLine = 3890;
-                        __FN_KANALE = (ushort) ( 0 ) ; 
+                        WAITLOOP = (ushort) ( 0 ) ; 
                         __context__.SourceCodeLine = 3892;
                         while ( Functions.TestForTrue  ( ( Functions.BoolToInt ( _SplusNVRAM.WAITFORPRESETADDRESS > 0 ) )  ) ) 
                             { 
                             __context__.SourceCodeLine = 3894;
                             Functions.Delay (  (int) ( 10 ) ) ; 
                             __context__.SourceCodeLine = 3895;
-                            __FN_KANALE = (ushort) ( (__FN_KANALE + 1) ) ; 
+                            WAITLOOP = (ushort) ( (WAITLOOP + 1) ) ; 
                             __context__.SourceCodeLine = 3896;
-                            if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( __FN_KANALE > 600 ) )  ) ) 
+                            if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( WAITLOOP > 600 ) )  ) ) 
                                 { 
                                 __context__.SourceCodeLine = 3898;
                                 _SplusNVRAM.IN_PROGRESS = (ushort) ( 0 ) ; 
@@ -763,7 +761,7 @@ namespace UserModule_LANRERIX
                             } 
                         
                         __context__.SourceCodeLine = 3905;
-                        if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( __FN_KANALE < 600 ) )  ) ) 
+                        if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( WAITLOOP < 600 ) )  ) ) 
                             { 
                             __context__.SourceCodeLine = 3907;
                             _SplusNVRAM.RCVDID = (ushort) ( BASEMODULEID  .UshortValue ) ; 
@@ -813,11 +811,9 @@ namespace UserModule_LANRERIX
             try
             {
                 SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
-                ushort __FN_CH = 0;
-                ushort __FN_KANALE = 0;
-                ushort __FN_MODID = 0;
-                CrestronString __FN_MYMESSAGE;
-                 __FN_MYMESSAGE  = new CrestronString( CrestronStringEncoding.eEncodingASCII, 16, this );
+                ushort PRESETINDEX = 0;
+                ushort WAITLOOP = 0;
+                ushort MODULEID = 0;
                 
                 
                 __context__.SourceCodeLine = 3935;
@@ -828,13 +824,13 @@ namespace UserModule_LANRERIX
                     __context__.SourceCodeLine = 3938;
                     SYSTEMBUSY_FB  .Value = (ushort) ( _SplusNVRAM.IN_PROGRESS ) ; 
                     __context__.SourceCodeLine = 3941;
-                    __FN_MODID = (ushort) ( (BASEMODULEID  .UshortValue + 1) ) ; 
+                    MODULEID = (ushort) ( (BASEMODULEID  .UshortValue + 1) ) ; 
                     __context__.SourceCodeLine = 3942;
-                    _SplusNVRAM.RCVDID = (ushort) ( __FN_MODID ) ; 
+                    _SplusNVRAM.RCVDID = (ushort) ( MODULEID ) ; 
                     __context__.SourceCodeLine = 3944;
-                    __FN_CH = (ushort) ( Functions.GetLastModifiedArrayIndex( __SignalEventArg__ ) ) ; 
+                    PRESETINDEX = (ushort) ( Functions.GetLastModifiedArrayIndex( __SignalEventArg__ ) ) ; 
                     __context__.SourceCodeLine = 3946;
-                    _SplusNVRAM.PRESETBUSY = (ushort) ( __FN_CH ) ; 
+                    _SplusNVRAM.PRESETBUSY = (ushort) ( PRESETINDEX ) ; 
                     __context__.SourceCodeLine = 3950;
                     _SplusNVRAM.COMMANDTYPE = (ushort) ( 87 ) ; 
                     __context__.SourceCodeLine = 3952;
@@ -842,24 +838,24 @@ namespace UserModule_LANRERIX
                     __context__.SourceCodeLine = 3955;
                     _SplusNVRAM.SIZE__DOLLAR__  .UpdateValue ( Functions.Chr (  (int) ( 1 ) ) + "\x00"  ) ; 
                     __context__.SourceCodeLine = 3956;
-                    _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( Functions.Chr (  (int) ( (__FN_CH - 1) ) ) ) ; 
+                    _SplusNVRAM.DATATOWRITE__DOLLAR__  .UpdateValue ( Functions.Chr (  (int) ( (PRESETINDEX - 1) ) ) ) ; 
                     __context__.SourceCodeLine = 3958;
                     SEND ( __context__  ) ; 
                     __context__.SourceCodeLine = 3960;
-                    PRESETDISPLAY( __context__ , __FN_CH, (ushort)( (__FN_MODID + 1) )) ; 
+                    PRESETDISPLAY( __context__ , PRESETINDEX, (ushort)( (MODULEID + 1) )) ; 
                     __context__.SourceCodeLine = 3961;
                     Functions.ProcessLogic ( ) ; 
                     __context__.SourceCodeLine = 3966;
-                    __FN_KANALE = (ushort) ( 0 ) ; 
+                    WAITLOOP = (ushort) ( 0 ) ; 
                     __context__.SourceCodeLine = 3968;
                     while ( Functions.TestForTrue  ( ( Functions.BoolToInt ( _SplusNVRAM.PRESETBUSY > 0 ) )  ) ) 
                         { 
                         __context__.SourceCodeLine = 3970;
                         Functions.Delay (  (int) ( 10 ) ) ; 
                         __context__.SourceCodeLine = 3971;
-                        __FN_KANALE = (ushort) ( (__FN_KANALE + 1) ) ; 
+                        WAITLOOP = (ushort) ( (WAITLOOP + 1) ) ; 
                         __context__.SourceCodeLine = 3972;
-                        if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( __FN_KANALE > 600 ) )  ) ) 
+                        if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( WAITLOOP > 600 ) )  ) ) 
                             { 
                             __context__.SourceCodeLine = 3974;
                             _SplusNVRAM.IN_PROGRESS = (ushort) ( 0 ) ; 
@@ -873,29 +869,29 @@ namespace UserModule_LANRERIX
                         } 
                     
                     __context__.SourceCodeLine = 3982;
-                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( __FN_KANALE < 600 ) )  ) ) 
+                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( WAITLOOP < 600 ) )  ) ) 
                         { 
                         __context__.SourceCodeLine = 3984;
-                        _SplusNVRAM.WAITFORPRESETADDRESS = (ushort) ( __FN_CH ) ; 
+                        _SplusNVRAM.WAITFORPRESETADDRESS = (ushort) ( PRESETINDEX ) ; 
                         __context__.SourceCodeLine = 3985;
                         _SplusNVRAM.COMMANDTYPE = (ushort) ( 82 ) ; 
                         __context__.SourceCodeLine = 3987;
-                        _SplusNVRAM.STARTADDRESS__DOLLAR__  .UpdateValue ( GETDEFINITIONTABLEADDRESS( __context__ , __FN_MODID, __FN_CH)  ) ; 
+                        _SplusNVRAM.STARTADDRESS__DOLLAR__  .UpdateValue ( GETDEFINITIONTABLEADDRESS( __context__ , MODULEID, PRESETINDEX)  ) ; 
                         __context__.SourceCodeLine = 3993;
                         _SplusNVRAM.SIZE__DOLLAR__  .UpdateValue ( "\x00\x02"  ) ; 
                         __context__.SourceCodeLine = 3995;
                         SEND ( __context__  ) ; 
                         __context__.SourceCodeLine = 3997;
-                        __FN_KANALE = (ushort) ( 0 ) ; 
+                        WAITLOOP = (ushort) ( 0 ) ; 
                         __context__.SourceCodeLine = 3999;
                         while ( Functions.TestForTrue  ( ( Functions.BoolToInt ( _SplusNVRAM.WAITFORPRESETADDRESS > 0 ) )  ) ) 
                             { 
                             __context__.SourceCodeLine = 4001;
                             Functions.Delay (  (int) ( 10 ) ) ; 
                             __context__.SourceCodeLine = 4002;
-                            __FN_KANALE = (ushort) ( (__FN_KANALE + 1) ) ; 
+                            WAITLOOP = (ushort) ( (WAITLOOP + 1) ) ; 
                             __context__.SourceCodeLine = 4003;
-                            if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( __FN_KANALE > 600 ) )  ) ) 
+                            if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( WAITLOOP > 600 ) )  ) ) 
                                 { 
                                 __context__.SourceCodeLine = 4005;
                                 _SplusNVRAM.IN_PROGRESS = (ushort) ( 0 ) ; 
@@ -909,7 +905,7 @@ namespace UserModule_LANRERIX
                             } 
                         
                         __context__.SourceCodeLine = 4012;
-                        if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( __FN_KANALE < 600 ) )  ) ) 
+                        if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( WAITLOOP < 600 ) )  ) ) 
                             { 
                             __context__.SourceCodeLine = 4014;
                             _SplusNVRAM.RCVDID = (ushort) ( (BASEMODULEID  .UshortValue + 1) ) ; 
