@@ -14,11 +14,9 @@ namespace UserModule_LANRERIX
             {
                 SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
                 
-                ushort __push_busy__ = 0;
-                ushort __timeout__ = 0;
-                ushort __recvdid__ = 0;
-                CrestronString __logmsg__;
-                __logmsg__  = new Crestron.Logos.SplusObjects.CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 16, this );
+                ushort PRESETINDEX = 0;
+                ushort WAITLOOP = 0;
+                ushort MODULEID = 0;
                 
                 
                 __context__.SourceCodeLine = 4042;
@@ -29,13 +27,13 @@ namespace UserModule_LANRERIX
                     __context__.SourceCodeLine = 4045;
                     SYSTEMBUSY_FB.Value = (ushort) ( _SplusNVRAM.IN_PROGRESS ) ; 
                     __context__.SourceCodeLine = 4048;
-                    __recvdid__ = (ushort) ( (BASEMODULEID  .UshortValue + 2) ) ; 
+                    MODULEID = (ushort) ( (BASEMODULEID  .UshortValue + 2) ) ; 
                     __context__.SourceCodeLine = 4049;
-                    _SplusNVRAM.RCVDID = (ushort) ( __recvdid__ ) ; 
+                    _SplusNVRAM.RCVDID = (ushort) ( MODULEID ) ; 
                     __context__.SourceCodeLine = 4051;
-                    __push_busy__ = (ushort) ( Functions.GetLastModifiedArrayIndex( __SignalEventArg__ ) ) ; 
+                    PRESETINDEX = (ushort) ( Functions.GetLastModifiedArrayIndex( __SignalEventArg__ ) ) ; 
                     __context__.SourceCodeLine = 4053;
-                    _SplusNVRAM.PRESETBUSY = (ushort) ( __push_busy__ ) ; 
+                    _SplusNVRAM.PRESETBUSY = (ushort) ( PRESETINDEX ) ; 
                     __context__.SourceCodeLine = 4057;
                     _SplusNVRAM.COMMANDTYPE = (ushort) ( 'W' ) ; 
                     __context__.SourceCodeLine = 4059;
@@ -43,24 +41,24 @@ namespace UserModule_LANRERIX
                     __context__.SourceCodeLine = 4062;
                     _SplusNVRAM.SIZE__DOLLAR__ .UpdateValue ( Functions.Chr ( 1 ) + Functions.Chr ( 0 )  ) ; 
                     __context__.SourceCodeLine = 4063;
-                    _SplusNVRAM.DATATOWRITE__DOLLAR__ .UpdateValue ( Functions.Chr ( ( __push_busy__ - 1 ) )  ) ; 
+                    _SplusNVRAM.DATATOWRITE__DOLLAR__ .UpdateValue ( Functions.Chr ( ( PRESETINDEX - 1 ) )  ) ; 
                     __context__.SourceCodeLine = 4065;
                     SEND ( __context__ ) ; 
                     __context__.SourceCodeLine = 4067;
-                    PRESETDISPLAY ( __context__ , (ushort)( __push_busy__ ), (ushort)( (__recvdid__ + 1) )) ; 
+                    PRESETDISPLAY ( __context__ , (ushort)( PRESETINDEX ), (ushort)( (MODULEID + 1) )) ; 
                     __context__.SourceCodeLine = 4068;
                     Functions.ProcessLogic ( ) ; 
                     __context__.SourceCodeLine = 4073;
-                    __timeout__ = (ushort) ( 0 ) ; 
+                    WAITLOOP = (ushort) ( 0 ) ; 
                     __context__.SourceCodeLine = 4075;
                     while ( Functions.TestForTrue  ( ( Functions.BoolToInt ( _SplusNVRAM.PRESETBUSY > 0 ) ) ) ) 
                         { 
                         __context__.SourceCodeLine = 4077;
                         Functions.Delay (  (int) ( 10 ) ) ; 
                         __context__.SourceCodeLine = 4078;
-                        __timeout__ = (ushort) ( (__timeout__ + 1) ) ; 
+                        WAITLOOP = (ushort) ( (WAITLOOP + 1) ) ; 
                         __context__.SourceCodeLine = 4079;
-                        if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( __timeout__ > 600 ) ) ) ) 
+                        if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( WAITLOOP > 600 ) ) ) ) 
                             { 
                             __context__.SourceCodeLine = 4081;
                             _SplusNVRAM.IN_PROGRESS = (ushort) ( 0 ) ; 
@@ -73,29 +71,29 @@ namespace UserModule_LANRERIX
                         } 
                     
                     __context__.SourceCodeLine = 4089;
-                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( __timeout__ < 600 ) ) ) ) 
+                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( WAITLOOP < 600 ) ) ) ) 
                         { 
                         __context__.SourceCodeLine = 4091;
-                        _SplusNVRAM.WAITFORPRESETADDRESS = (ushort) ( __push_busy__ ) ; 
+                        _SplusNVRAM.WAITFORPRESETADDRESS = (ushort) ( PRESETINDEX ) ; 
                         __context__.SourceCodeLine = 4092;
                         _SplusNVRAM.COMMANDTYPE = (ushort) ( 'R' ) ; 
                         __context__.SourceCodeLine = 4094;
-                        _SplusNVRAM.STARTADDRESS__DOLLAR__ .UpdateValue ( GETDEFINITIONTABLEADDRESS (  __context__ , __recvdid__, (ushort)( __push_busy__ ) )  ) ; 
+                        _SplusNVRAM.STARTADDRESS__DOLLAR__ .UpdateValue ( GETDEFINITIONTABLEADDRESS (  __context__ , MODULEID, (ushort)( PRESETINDEX ) )  ) ; 
                         __context__.SourceCodeLine = 4100;
                         _SplusNVRAM.SIZE__DOLLAR__ .UpdateValue ( Functions.Chr ( 0 ) + Functions.Chr ( 2 )  ) ; 
                         __context__.SourceCodeLine = 4102;
                         SEND ( __context__ ) ; 
                         __context__.SourceCodeLine = 4104;
-                        __timeout__ = (ushort) ( 0 ) ; 
+                        WAITLOOP = (ushort) ( 0 ) ; 
                         __context__.SourceCodeLine = 4106;
                         while ( Functions.TestForTrue  ( ( Functions.BoolToInt ( _SplusNVRAM.WAITFORPRESETADDRESS > 0 ) ) ) ) 
                             { 
                             __context__.SourceCodeLine = 4108;
                             Functions.Delay (  (int) ( 10 ) ) ; 
                             __context__.SourceCodeLine = 4109;
-                            __timeout__ = (ushort) ( (__timeout__ + 1) ) ; 
+                            WAITLOOP = (ushort) ( (WAITLOOP + 1) ) ; 
                             __context__.SourceCodeLine = 4110;
-                            if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( __timeout__ > 600 ) ) ) ) 
+                            if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( WAITLOOP > 600 ) ) ) ) 
                                 { 
                                 __context__.SourceCodeLine = 4112;
                                 _SplusNVRAM.IN_PROGRESS = (ushort) ( 0 ) ; 
@@ -108,7 +106,7 @@ namespace UserModule_LANRERIX
                             } 
                         
                         __context__.SourceCodeLine = 4119;
-                        if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( __timeout__ < 600 ) ) ) ) 
+                        if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( WAITLOOP < 600 ) ) ) ) 
                             { 
                             __context__.SourceCodeLine = 4121;
                             _SplusNVRAM.RCVDID = (ushort) ( (BASEMODULEID  .UshortValue + 2) ) ; 
@@ -159,11 +157,9 @@ namespace UserModule_LANRERIX
             {
                 SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
                 
-                ushort __push_busy__ = 0;
-                ushort __timeout__ = 0;
-                ushort __recvdid__ = 0;
-                CrestronString __logmsg__;
-                __logmsg__  = new Crestron.Logos.SplusObjects.CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 16, this );
+                ushort PRESETINDEX = 0;
+                ushort WAITLOOP = 0;
+                ushort MODULEID = 0;
                 
                 
                 __context__.SourceCodeLine = 4149;
@@ -174,13 +170,13 @@ namespace UserModule_LANRERIX
                     __context__.SourceCodeLine = 4152;
                     SYSTEMBUSY_FB.Value = (ushort) ( _SplusNVRAM.IN_PROGRESS ) ; 
                     __context__.SourceCodeLine = 4155;
-                    __recvdid__ = (ushort) ( (BASEMODULEID  .UshortValue + 3) ) ; 
+                    MODULEID = (ushort) ( (BASEMODULEID  .UshortValue + 3) ) ; 
                     __context__.SourceCodeLine = 4156;
-                    _SplusNVRAM.RCVDID = (ushort) ( __recvdid__ ) ; 
+                    _SplusNVRAM.RCVDID = (ushort) ( MODULEID ) ; 
                     __context__.SourceCodeLine = 4158;
-                    __push_busy__ = (ushort) ( Functions.GetLastModifiedArrayIndex( __SignalEventArg__ ) ) ; 
+                    PRESETINDEX = (ushort) ( Functions.GetLastModifiedArrayIndex( __SignalEventArg__ ) ) ; 
                     __context__.SourceCodeLine = 4160;
-                    _SplusNVRAM.PRESETBUSY = (ushort) ( __push_busy__ ) ; 
+                    _SplusNVRAM.PRESETBUSY = (ushort) ( PRESETINDEX ) ; 
                     __context__.SourceCodeLine = 4163;
                     _SplusNVRAM.COMMANDTYPE = (ushort) ( 'W' ) ; 
                     __context__.SourceCodeLine = 4165;
@@ -188,24 +184,24 @@ namespace UserModule_LANRERIX
                     __context__.SourceCodeLine = 4168;
                     _SplusNVRAM.SIZE__DOLLAR__ .UpdateValue ( Functions.Chr ( 1 ) + Functions.Chr ( 0 )  ) ; 
                     __context__.SourceCodeLine = 4169;
-                    _SplusNVRAM.DATATOWRITE__DOLLAR__ .UpdateValue ( Functions.Chr ( ( __push_busy__ - 1 ) )  ) ; 
+                    _SplusNVRAM.DATATOWRITE__DOLLAR__ .UpdateValue ( Functions.Chr ( ( PRESETINDEX - 1 ) )  ) ; 
                     __context__.SourceCodeLine = 4171;
                     SEND ( __context__ ) ; 
                     __context__.SourceCodeLine = 4173;
-                    PRESETDISPLAY ( __context__ , (ushort)( __push_busy__ ), (ushort)( (__recvdid__ + 1) )) ; 
+                    PRESETDISPLAY ( __context__ , (ushort)( PRESETINDEX ), (ushort)( (MODULEID + 1) )) ; 
                     __context__.SourceCodeLine = 4174;
                     Functions.ProcessLogic ( ) ; 
                     __context__.SourceCodeLine = 4179;
-                    __timeout__ = (ushort) ( 0 ) ; 
+                    WAITLOOP = (ushort) ( 0 ) ; 
                     __context__.SourceCodeLine = 4181;
                     while ( Functions.TestForTrue  ( ( Functions.BoolToInt ( _SplusNVRAM.PRESETBUSY > 0 ) ) ) ) 
                         { 
                         __context__.SourceCodeLine = 4183;
                         Functions.Delay (  (int) ( 10 ) ) ; 
                         __context__.SourceCodeLine = 4184;
-                        __timeout__ = (ushort) ( (__timeout__ + 1) ) ; 
+                        WAITLOOP = (ushort) ( (WAITLOOP + 1) ) ; 
                         __context__.SourceCodeLine = 4185;
-                        if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( __timeout__ > 600 ) ) ) ) 
+                        if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( WAITLOOP > 600 ) ) ) ) 
                             { 
                             __context__.SourceCodeLine = 4187;
                             _SplusNVRAM.IN_PROGRESS = (ushort) ( 0 ) ; 
@@ -218,29 +214,29 @@ namespace UserModule_LANRERIX
                         } 
                     
                     __context__.SourceCodeLine = 4195;
-                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( __timeout__ < 600 ) ) ) ) 
+                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( WAITLOOP < 600 ) ) ) ) 
                         { 
                         __context__.SourceCodeLine = 4197;
-                        _SplusNVRAM.WAITFORPRESETADDRESS = (ushort) ( __push_busy__ ) ; 
+                        _SplusNVRAM.WAITFORPRESETADDRESS = (ushort) ( PRESETINDEX ) ; 
                         __context__.SourceCodeLine = 4198;
                         _SplusNVRAM.COMMANDTYPE = (ushort) ( 'R' ) ; 
                         __context__.SourceCodeLine = 4200;
-                        _SplusNVRAM.STARTADDRESS__DOLLAR__ .UpdateValue ( GETDEFINITIONTABLEADDRESS (  __context__ , __recvdid__, (ushort)( __push_busy__ ) )  ) ; 
+                        _SplusNVRAM.STARTADDRESS__DOLLAR__ .UpdateValue ( GETDEFINITIONTABLEADDRESS (  __context__ , MODULEID, (ushort)( PRESETINDEX ) )  ) ; 
                         __context__.SourceCodeLine = 4206;
                         _SplusNVRAM.SIZE__DOLLAR__ .UpdateValue ( Functions.Chr ( 0 ) + Functions.Chr ( 2 )  ) ; 
                         __context__.SourceCodeLine = 4208;
                         SEND ( __context__ ) ; 
                         __context__.SourceCodeLine = 4210;
-                        __timeout__ = (ushort) ( 0 ) ; 
+                        WAITLOOP = (ushort) ( 0 ) ; 
                         __context__.SourceCodeLine = 4212;
                         while ( Functions.TestForTrue  ( ( Functions.BoolToInt ( _SplusNVRAM.WAITFORPRESETADDRESS > 0 ) ) ) ) 
                             { 
                             __context__.SourceCodeLine = 4214;
                             Functions.Delay (  (int) ( 10 ) ) ; 
                             __context__.SourceCodeLine = 4215;
-                            __timeout__ = (ushort) ( (__timeout__ + 1) ) ; 
+                            WAITLOOP = (ushort) ( (WAITLOOP + 1) ) ; 
                             __context__.SourceCodeLine = 4216;
-                            if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( __timeout__ > 600 ) ) ) ) 
+                            if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( WAITLOOP > 600 ) ) ) ) 
                                 { 
                                 __context__.SourceCodeLine = 4218;
                                 _SplusNVRAM.IN_PROGRESS = (ushort) ( 0 ) ; 
@@ -253,7 +249,7 @@ namespace UserModule_LANRERIX
                             } 
                         
                         __context__.SourceCodeLine = 4225;
-                        if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( __timeout__ < 600 ) ) ) ) 
+                        if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( WAITLOOP < 600 ) ) ) ) 
                             { 
                             __context__.SourceCodeLine = 4227;
                             _SplusNVRAM.RCVDID = (ushort) ( (BASEMODULEID  .UshortValue + 3) ) ; 
@@ -304,13 +300,12 @@ namespace UserModule_LANRERIX
             {
                 SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
                 
-                ushort __recvdid__ = 0;
-                ushort __timeout__ = 0;
-                ushort __index__ = 0;
-                ushort __indexch__ = 0;
-                ushort __counter__ = 0;
-                uint __address__ = 0;
-                uint __temp__ = 0;
+                ushort MODULEID = 0;
+                ushort TIMEOUT = 0;
+                ushort INDEX = 0;
+                ushort CHANNEL = 0;
+                ushort WAITLOOP = 0;
+                uint ADDRESS = 0;
                 
                 
                 __context__.SourceCodeLine = 4256;
@@ -321,23 +316,21 @@ namespace UserModule_LANRERIX
                     __context__.SourceCodeLine = 4259;
                     SYSTEMBUSY_FB.Value = (ushort) ( _SplusNVRAM.IN_PROGRESS ) ; 
                     __context__.SourceCodeLine = 4262;
-                    __index__ = (ushort) ( Functions.GetLastModifiedArrayIndex( __SignalEventArg__ ) ) ; 
+                    INDEX = (ushort) ( Functions.GetLastModifiedArrayIndex( __SignalEventArg__ ) ) ; 
                     __context__.SourceCodeLine = 4264;
-                    __recvdid__ = (ushort) ( (BASEMODULEID  .UshortValue + __index__ - 1) ) ; 
+                    MODULEID = (ushort) ( (BASEMODULEID  .UshortValue + INDEX - 1) ) ; 
                     __context__.SourceCodeLine = 4265;
-                    _SplusNVRAM.RCVDID = (ushort) ( __recvdid__ ) ; 
+                    _SplusNVRAM.RCVDID = (ushort) ( MODULEID ) ; 
                     __context__.SourceCodeLine = 4267;
-                    __indexch__ = (ushort) ( ((__recvdid__ * 2) + 1) ) ; 
+                    CHANNEL = (ushort) ( ((MODULEID * 2) + 1) ) ; 
                     __context__.SourceCodeLine = 4270;
-                    _SplusNVRAM.PRESETSAVE = (ushort) ( _SplusNVRAM.ACTIVEPRESET[ __recvdid__ + 1 ] ) ; 
+                    _SplusNVRAM.PRESETSAVE = (ushort) ( _SplusNVRAM.ACTIVEPRESET[ MODULEID + 1 ] ) ; 
                     __context__.SourceCodeLine = 4272;
                     _SplusNVRAM.COMMANDTYPE = (ushort) ( 'W' ) ; 
                     __context__.SourceCodeLine = 4275;
-                    __temp__ = (uint) ( 262144 ) ; 
-                    __context__.SourceCodeLine = 4276;
-                    __address__ = (uint) ( COMPUTEADDRESSLONG( __context__ , (ushort)( __recvdid__ ), (uint)( __temp__ ) ) ) ; 
+                    ADDRESS = (uint) ( COMPUTEADDRESSLONG( __context__ , (ushort)( MODULEID ), (uint)( 262144 ) ) ) ; 
                     __context__.SourceCodeLine = 4279;
-                    _SplusNVRAM.STARTADDRESS__DOLLAR__ .UpdateValue ( SERIALIZE( __context__ , __address__ )  ) ; 
+                    _SplusNVRAM.STARTADDRESS__DOLLAR__ .UpdateValue ( SERIALIZE( __context__ , ADDRESS )  ) ; 
                     __context__.SourceCodeLine = 4282;
                     _SplusNVRAM.SIZE__DOLLAR__ .UpdateValue ( Functions.Chr ( 2 ) + Functions.Chr ( 0 )  ) ; 
                     __context__.SourceCodeLine = 4283;
@@ -350,16 +343,16 @@ namespace UserModule_LANRERIX
                     __context__.SourceCodeLine = 4290;
                     Functions.Delay (  (int) ( 100 ) ) ; 
                     __context__.SourceCodeLine = 4291;
-                    __counter__ = (ushort) ( 0 ) ; 
+                    WAITLOOP = (ushort) ( 0 ) ; 
                     __context__.SourceCodeLine = 4293;
                     while ( Functions.TestForTrue  ( ( Functions.BoolToInt ( _SplusNVRAM.PRESETSAVE > 0 ) ) ) ) 
                         { 
                         __context__.SourceCodeLine = 4295;
                         Functions.Delay (  (int) ( 10 ) ) ; 
                         __context__.SourceCodeLine = 4296;
-                        __counter__ = (ushort) ( (__counter__ + 1) ) ; 
+                        WAITLOOP = (ushort) ( (WAITLOOP + 1) ) ; 
                         __context__.SourceCodeLine = 4297;
-                        if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( __counter__ > 600 ) ) ) ) 
+                        if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( WAITLOOP > 600 ) ) ) ) 
                             { 
                             __context__.SourceCodeLine = 4299;
                             __context__.SourceCodeLine = 4300;
@@ -375,61 +368,61 @@ namespace UserModule_LANRERIX
                         } 
                     
                     __context__.SourceCodeLine = 4309;
-                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( _SplusNVRAM.INPUTENABLED[ __indexch__ ] == 1 ) ) ) ) 
+                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( _SplusNVRAM.INPUTENABLED[ CHANNEL ] == 1 ) ) ) ) 
                         { 
                         __context__.SourceCodeLine = 4311;
-                        _SplusNVRAM.STARTADDRESS__DOLLAR__ .UpdateValue ( GETDSPPARAMETERSAREAADDRESS (  __context__ , __recvdid__, (ushort)( _SplusNVRAM.ACTIVEPRESET[ __recvdid__ + 1 ] ), (ushort)( __indexch__ ))  ) ; 
+                        _SplusNVRAM.STARTADDRESS__DOLLAR__ .UpdateValue ( GETDSPPARAMETERSAREAADDRESS (  __context__ , MODULEID, (ushort)( _SplusNVRAM.ACTIVEPRESET[ MODULEID + 1 ] ), (ushort)( CHANNEL ))  ) ; 
                         __context__.SourceCodeLine = 4314;
                         _SplusNVRAM.SIZE__DOLLAR__ .UpdateValue ( Functions.Chr ( 4 ) + Functions.Chr ( 0 )  ) ; 
                         __context__.SourceCodeLine = 4315;
-                        _SplusNVRAM.DATATOWRITE__DOLLAR__ .UpdateValue ( SERIALIZE( __context__ , (uint)( _SplusNVRAM.VOLVALCH[ __indexch__ ] ) )  ) ; 
+                        _SplusNVRAM.DATATOWRITE__DOLLAR__ .UpdateValue ( SERIALIZE( __context__ , (uint)( _SplusNVRAM.VOLVALCH[ CHANNEL ] ) )  ) ; 
                         __context__.SourceCodeLine = 4317;
                         SEND ( __context__ ) ; 
                         __context__.SourceCodeLine = 4318;
                         __context__.SourceCodeLine = 4319;
-                        Trace( "DEBUG_PRESET_SAVE Written volume channel {0:d} on AUX area", (short)( __indexch__ ) ) ; 
+                        Trace( "DEBUG_PRESET_SAVE Written volume channel {0:d} on AUX area", (short)( CHANNEL ) ) ; 
                         __context__.SourceCodeLine = 4322;
                         Functions.Delay (  (int) ( 60 ) ) ; 
                         } 
                     
                     __context__.SourceCodeLine = 4324;
-                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( _SplusNVRAM.INPUTENABLED[ __indexch__ + 1 ] == 1 ) ) ) ) 
+                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( _SplusNVRAM.INPUTENABLED[ CHANNEL + 1 ] == 1 ) ) ) ) 
                         { 
                         __context__.SourceCodeLine = 4326;
-                        _SplusNVRAM.STARTADDRESS__DOLLAR__ .UpdateValue ( GETDSPPARAMETERSAREAADDRESS (  __context__ , __recvdid__, (ushort)( _SplusNVRAM.ACTIVEPRESET[ __recvdid__ + 1 ] ), (ushort)( (__indexch__ + 1) ))  ) ; 
+                        _SplusNVRAM.STARTADDRESS__DOLLAR__ .UpdateValue ( GETDSPPARAMETERSAREAADDRESS (  __context__ , MODULEID, (ushort)( _SplusNVRAM.ACTIVEPRESET[ MODULEID + 1 ] ), (ushort)( (CHANNEL + 1) ))  ) ; 
                         __context__.SourceCodeLine = 4329;
                         _SplusNVRAM.SIZE__DOLLAR__ .UpdateValue ( Functions.Chr ( 4 ) + Functions.Chr ( 0 )  ) ; 
                         __context__.SourceCodeLine = 4330;
-                        _SplusNVRAM.DATATOWRITE__DOLLAR__ .UpdateValue ( SERIALIZE( __context__ , (uint)( _SplusNVRAM.VOLVALCH[ __indexch__ + 1 ] ) )  ) ; 
+                        _SplusNVRAM.DATATOWRITE__DOLLAR__ .UpdateValue ( SERIALIZE( __context__ , (uint)( _SplusNVRAM.VOLVALCH[ CHANNEL + 1 ] ) )  ) ; 
                         __context__.SourceCodeLine = 4332;
                         SEND ( __context__ ) ; 
                         __context__.SourceCodeLine = 4333;
                         __context__.SourceCodeLine = 4334;
-                        Trace( "DEBUG_PRESET_SAVE Written volume channel {0:d} on AUX area", (short)( __indexch__ + 1 ) ) ; 
+                        Trace( "DEBUG_PRESET_SAVE Written volume channel {0:d} on AUX area", (short)( CHANNEL + 1 ) ) ; 
                         __context__.SourceCodeLine = 4337;
                         Functions.Delay (  (int) ( 60 ) ) ; 
                         } 
                     
                     __context__.SourceCodeLine = 4340;
-                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( _SplusNVRAM.INPUTENABLED[ __indexch__ ] == 1 ) ) ) ) 
+                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( _SplusNVRAM.INPUTENABLED[ CHANNEL ] == 1 ) ) ) ) 
                         { 
                         __context__.SourceCodeLine = 4342;
-                        VOLUMEWRITEUSERAREAAUX (  __context__ , (ushort)( __recvdid__ ), (ushort)( __indexch__ )) ; 
+                        VOLUMEWRITEUSERAREAAUX (  __context__ , (ushort)( MODULEID ), (ushort)( CHANNEL )) ; 
                         __context__.SourceCodeLine = 4344;
                         __context__.SourceCodeLine = 4345;
-                        Trace( "DEBUG_PRESET_SAVE Written volume channel {0:d} on AUX area", (short)( __indexch__ ) ) ; 
+                        Trace( "DEBUG_PRESET_SAVE Written volume channel {0:d} on AUX area", (short)( CHANNEL ) ) ; 
                         __context__.SourceCodeLine = 4348;
                         Functions.Delay (  (int) ( 60 ) ) ; 
                         } 
                     
                     __context__.SourceCodeLine = 4351;
-                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( _SplusNVRAM.INPUTENABLED[ __indexch__ + 1 ] == 1 ) ) ) ) 
+                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( _SplusNVRAM.INPUTENABLED[ CHANNEL + 1 ] == 1 ) ) ) ) 
                         { 
                         __context__.SourceCodeLine = 4353;
-                        VOLUMEWRITEUSERAREAAUX (  __context__ , (ushort)( __recvdid__ ), (ushort)( (__indexch__ + 1) )) ; 
+                        VOLUMEWRITEUSERAREAAUX (  __context__ , (ushort)( MODULEID ), (ushort)( (CHANNEL + 1) )) ; 
                         __context__.SourceCodeLine = 4355;
                         __context__.SourceCodeLine = 4356;
-                        Trace( "DEBUG_PRESET_SAVE Written volume channel {0:d} on AUX area", (short)( __indexch__ + 1 ) ) ; 
+                        Trace( "DEBUG_PRESET_SAVE Written volume channel {0:d} on AUX area", (short)( CHANNEL + 1 ) ) ; 
                         __context__.SourceCodeLine = 4359;
                         Functions.Delay (  (int) ( 60 ) ) ; 
                         } 
@@ -439,11 +432,11 @@ namespace UserModule_LANRERIX
                     __context__.SourceCodeLine = 4366;
                     _SplusNVRAM.COMMANDTYPE = (ushort) ( 'C' ) ; 
                     __context__.SourceCodeLine = 4369;
-                    __address__ = (uint) ( GETPRESETADDRESS( __context__ , (ushort)( 5 ) ) ) ; 
+                    ADDRESS = (uint) ( GETPRESETADDRESS( __context__ , (ushort)( 5 ) ) ) ; 
                     __context__.SourceCodeLine = 4370;
-                    __address__ = (uint) ( COMPUTEADDRESSLONG( __context__ , (ushort)( __recvdid__ ), (uint)( __address__ ) ) ) ; 
+                    ADDRESS = (uint) ( COMPUTEADDRESSLONG( __context__ , (ushort)( MODULEID ), (uint)( ADDRESS ) ) ) ; 
                     __context__.SourceCodeLine = 4373;
-                    _SplusNVRAM.STARTADDRESS__DOLLAR__ .UpdateValue ( SERIALIZE( __context__ , __address__ )  ) ; 
+                    _SplusNVRAM.STARTADDRESS__DOLLAR__ .UpdateValue ( SERIALIZE( __context__ , ADDRESS )  ) ; 
                     __context__.SourceCodeLine = 4376;
                     _SplusNVRAM.SIZE__DOLLAR__ .UpdateValue ( Functions.Chr ( 94 ) + Functions.Chr ( 46 )  ) ; 
                     __context__.SourceCodeLine = 4377;
@@ -456,16 +449,16 @@ namespace UserModule_LANRERIX
                     __context__.SourceCodeLine = 4384;
                     Functions.Delay (  (int) ( 60 ) ) ; 
                     __context__.SourceCodeLine = 4386;
-                    __counter__ = (ushort) ( 0 ) ; 
+                    WAITLOOP = (ushort) ( 0 ) ; 
                     __context__.SourceCodeLine = 4388;
                     while ( Functions.TestForTrue  ( ( Functions.BoolToInt ( _SplusNVRAM.PRESETSAVE > 0 ) ) ) ) 
                         { 
                         __context__.SourceCodeLine = 4390;
                         Functions.Delay (  (int) ( 10 ) ) ; 
                         __context__.SourceCodeLine = 4391;
-                        __counter__ = (ushort) ( (__counter__ + 1) ) ; 
+                        WAITLOOP = (ushort) ( (WAITLOOP + 1) ) ; 
                         __context__.SourceCodeLine = 4392;
-                        if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( __counter__ > 600 ) ) ) ) 
+                        if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( WAITLOOP > 600 ) ) ) ) 
                             { 
                             __context__.SourceCodeLine = 4394;
                             __context__.SourceCodeLine = 4395;
@@ -483,35 +476,35 @@ namespace UserModule_LANRERIX
                         } 
                     
                     __context__.SourceCodeLine = 4406;
-                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( __counter__ < 600 ) ) ) ) 
+                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( WAITLOOP < 600 ) ) ) ) 
                         { 
                         __context__.SourceCodeLine = 4409;
                         _SplusNVRAM.COMMANDTYPE = (ushort) ( 'W' ) ; 
                         __context__.SourceCodeLine = 4411;
-                        __address__ = (uint) ( GETPRESETADDRESS( __context__ , (ushort)( 5 ) ) ) ; 
+                        ADDRESS = (uint) ( GETPRESETADDRESS( __context__ , (ushort)( 5 ) ) ) ; 
                         __context__.SourceCodeLine = 4412;
-                        __address__ = (uint) ( COMPUTEADDRESSLONG( __context__ , (ushort)( __recvdid__ ), (uint)( __address__ ) ) ) ; 
+                        ADDRESS = (uint) ( COMPUTEADDRESSLONG( __context__ , (ushort)( MODULEID ), (uint)( ADDRESS ) ) ) ; 
                         __context__.SourceCodeLine = 4415;
-                        __address__ = (uint) ( (__address__ + 11870) ) ; 
+                        ADDRESS = (uint) ( (ADDRESS + 11870) ) ; 
                         __context__.SourceCodeLine = 4417;
-                        _SplusNVRAM.STARTADDRESS__DOLLAR__ .UpdateValue ( SERIALIZE( __context__ , __address__ )  ) ; 
+                        _SplusNVRAM.STARTADDRESS__DOLLAR__ .UpdateValue ( SERIALIZE( __context__ , ADDRESS )  ) ; 
                         __context__.SourceCodeLine = 4420;
                         _SplusNVRAM.SIZE__DOLLAR__ .UpdateValue ( Functions.Chr ( 2 ) + Functions.Chr ( 0 )  ) ; 
                         __context__.SourceCodeLine = 4421;
                         _SplusNVRAM.DATATOWRITE__DOLLAR__ .UpdateValue ( _SplusNVRAM.NEWCRC16__DOLLAR__  ) ; 
                         __context__.SourceCodeLine = 4423;
-                        __timeout__ = (ushort) ( 0 ) ; 
+                        TIMEOUT = (ushort) ( 0 ) ; 
                         __context__.SourceCodeLine = 4425;
-                        while ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.TestForTrue ( Functions.BoolToInt( _SplusNVRAM.TXRXBUSY > 0 ) ) && Functions.TestForTrue ( Functions.BoolToInt( __timeout__ < 4 ) ) ) ) ) ) 
+                        while ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.TestForTrue ( Functions.BoolToInt( _SplusNVRAM.TXRXBUSY > 0 ) ) && Functions.TestForTrue ( Functions.BoolToInt( TIMEOUT < 4 ) ) ) ) ) ) 
                             { 
                             __context__.SourceCodeLine = 4427;
                             Functions.Delay (  (int) ( 50 ) ) ; 
                             __context__.SourceCodeLine = 4428;
-                            __timeout__ = (ushort) ( (__timeout__ + 1) ) ; 
+                            TIMEOUT = (ushort) ( (TIMEOUT + 1) ) ; 
                             } 
                         
                         __context__.SourceCodeLine = 4431;
-                        if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( __timeout__ >= 4 ) ) ) ) 
+                        if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( TIMEOUT >= 4 ) ) ) ) 
                             {
                             __context__.SourceCodeLine = 4432;
                             _SplusNVRAM.TXRXBUSY = (ushort) ( 0 ) ; 
@@ -530,15 +523,13 @@ namespace UserModule_LANRERIX
                         __context__.SourceCodeLine = 4453;
                         _SplusNVRAM.COMMANDTYPE = (ushort) ( 'W' ) ; 
                         __context__.SourceCodeLine = 4456;
-                        __temp__ = (uint) ( 262144 ) ; 
-                        __context__.SourceCodeLine = 4457;
-                        __address__ = (uint) ( COMPUTEADDRESSLONG( __context__ , (ushort)( __recvdid__ ), (uint)( __temp__ ) ) ) ; 
+                        ADDRESS = (uint) ( COMPUTEADDRESSLONG( __context__ , (ushort)( MODULEID ), (uint)( 262144 ) ) ) ; 
                         __context__.SourceCodeLine = 4460;
-                        _SplusNVRAM.STARTADDRESS__DOLLAR__ .UpdateValue ( SERIALIZE( __context__ , __address__ )  ) ; 
+                        _SplusNVRAM.STARTADDRESS__DOLLAR__ .UpdateValue ( SERIALIZE( __context__ , ADDRESS )  ) ; 
                         __context__.SourceCodeLine = 4463;
                         _SplusNVRAM.SIZE__DOLLAR__ .UpdateValue ( Functions.Chr ( 2 ) + Functions.Chr ( 0 )  ) ; 
                         __context__.SourceCodeLine = 4464;
-                        _SplusNVRAM.DATATOWRITE__DOLLAR__ .UpdateValue ( Functions.Chr ( (_SplusNVRAM.ACTIVEPRESET[ __recvdid__ + 1 ] - 1) ) + Functions.Chr ( 0 )  ) ; 
+                        _SplusNVRAM.DATATOWRITE__DOLLAR__ .UpdateValue ( Functions.Chr ( (_SplusNVRAM.ACTIVEPRESET[ MODULEID + 1 ] - 1) ) + Functions.Chr ( 0 )  ) ; 
                         __context__.SourceCodeLine = 4466;
                         SEND ( __context__ ) ; 
                         __context__.SourceCodeLine = 4467;
