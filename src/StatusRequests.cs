@@ -8,17 +8,17 @@ namespace UserModule_LANRERIX
     {
         private void F_REQ_STATUS ( SplusExecutionContext __context__, ushort I )
             {
-            ushort VAR = 0;
+            ushort NMODULEID = 0;
             
             
             __context__.SourceCodeLine = 2503;
-            VAR = (ushort) ( (BASEMODULEID  .UshortValue + (I - 1)) ) ; 
+            NMODULEID = (ushort) ( (BASEMODULEID  .UshortValue + (I - 1)) ) ; 
             __context__.SourceCodeLine = 2505;
-            _SplusNVRAM.RCVDID = (ushort) ( VAR ) ; 
+            _SplusNVRAM.RCVDID = (ushort) ( NMODULEID ) ; 
             __context__.SourceCodeLine = 2506;
             _SplusNVRAM.COMMANDTYPE = (ushort) ( 82 ) ; 
             __context__.SourceCodeLine = 2510;
-            if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( VAR == 0 ))  ) ) 
+            if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( NMODULEID == 0 ))  ) ) 
                 { 
                 __context__.SourceCodeLine = 2511;
                 _SplusNVRAM.STARTADDRESS__DOLLAR__  .UpdateValue ( "\0\u0005\0\u0005"  ) ; 
@@ -27,7 +27,7 @@ namespace UserModule_LANRERIX
             else 
                 {
                 __context__.SourceCodeLine = 2512;
-                if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( VAR == 1 ))  ) ) 
+                if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( NMODULEID == 1 ))  ) ) 
                     { 
                     __context__.SourceCodeLine = 2513;
                     _SplusNVRAM.STARTADDRESS__DOLLAR__  .UpdateValue ( "\0\u0005\u0010\u0005"  ) ; 
@@ -36,7 +36,7 @@ namespace UserModule_LANRERIX
                 else 
                     {
                     __context__.SourceCodeLine = 2514;
-                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( VAR == 2 ))  ) ) 
+                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( NMODULEID == 2 ))  ) ) 
                         { 
                         __context__.SourceCodeLine = 2515;
                         _SplusNVRAM.STARTADDRESS__DOLLAR__  .UpdateValue ( "\0\u0005 \u0005"  ) ; 
@@ -45,7 +45,7 @@ namespace UserModule_LANRERIX
                     else 
                         {
                         __context__.SourceCodeLine = 2516;
-                        if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( VAR == 3 ))  ) ) 
+                        if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( NMODULEID == 3 ))  ) ) 
                             { 
                             __context__.SourceCodeLine = 2517;
                             _SplusNVRAM.STARTADDRESS__DOLLAR__  .UpdateValue ( "\0\u00050\u0005"  ) ; 
@@ -68,42 +68,39 @@ namespace UserModule_LANRERIX
             
         private void F_REQ_ALARM_MAGICKEY ( SplusExecutionContext __context__, ushort I )
             {
-            ushort VAR = 0;
+            ushort WAITLOOP = 0;
             
-            ushort VAR_0 = 0;
+            ushort MODULE = 0;
             
             
             __context__.SourceCodeLine = 2533;
-            ; 
             __context__.SourceCodeLine = 2537;
-            VAR_0 = (ushort) ( CONVERTCHANNELTOMODULE( __context__ , (ushort)( I ) ) ) ; 
+            MODULE = (ushort) ( CONVERTCHANNELTOMODULE( __context__ , (ushort)( I ) ) ) ; 
             __context__.SourceCodeLine = 2538;
-            _SplusNVRAM.RCVDID = (ushort) ( VAR_0 ) ; 
+            _SplusNVRAM.RCVDID = (ushort) ( MODULE ) ; 
             __context__.SourceCodeLine = 2540;
             _SplusNVRAM.WAITFORALARMMAGICKEY = (ushort) ( I ) ; 
             __context__.SourceCodeLine = 2541;
             _SplusNVRAM.COMMANDTYPE = (ushort) ( 82 ) ; 
             __context__.SourceCodeLine = 2543;
-            ; 
             __context__.SourceCodeLine = 2548;
-            _SplusNVRAM.STARTADDRESS__DOLLAR__  .UpdateValue ( GETDEFINITIONTABLEADDRESS (  __context__ , (ushort)( VAR_0 ), (ushort)( _SplusNVRAM.ACTIVEPRESET[ VAR_0 + 1 ] )) + ""  ) ; 
+            _SplusNVRAM.STARTADDRESS__DOLLAR__  .UpdateValue ( GETDEFINITIONTABLEADDRESS (  __context__ , (ushort)( MODULE ), (ushort)( _SplusNVRAM.ACTIVEPRESET[ MODULE + 1 ] ))  ) ; 
             __context__.SourceCodeLine = 2550;
-            ; 
             __context__.SourceCodeLine = 2555;
             _SplusNVRAM.SIZE__DOLLAR__  .UpdateValue ( "\0\u0002"  ) ; 
             __context__.SourceCodeLine = 2557;
             SEND ( __context__  ) ; 
             __context__.SourceCodeLine = 2559;
-            VAR = (ushort) ( 0 ) ; 
+            WAITLOOP = (ushort) ( 0 ) ; 
             __context__.SourceCodeLine = 2561;
             while ( Functions.TestForTrue  ( ( Functions.BoolToInt ( (_SplusNVRAM.WAITFORALARMMAGICKEY > 0) ))  ) ) 
                 { 
                 __context__.SourceCodeLine = 2563;
                 Functions.Delay (  (int) ( 10 ) ) ; 
                 __context__.SourceCodeLine = 2564;
-                VAR = (ushort) ( (VAR + 1) ) ; 
+                WAITLOOP = (ushort) ( (WAITLOOP + 1) ) ; 
                 __context__.SourceCodeLine = 2565;
-                if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( VAR > 600 ))  ) ) 
+                if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( WAITLOOP > 600 ))  ) ) 
                     { 
                     __context__.SourceCodeLine = 2567;
                     _SplusNVRAM.IN_PROGRESS = (ushort) ( 0 ) ; 
@@ -116,7 +113,6 @@ namespace UserModule_LANRERIX
                 }
             
             __context__.SourceCodeLine = 2573;
-            ; 
             __context__.SourceCodeLine = 2577;
             Functions.Delay (  (int) ( 2 ) ) ; 
             
@@ -124,49 +120,36 @@ namespace UserModule_LANRERIX
             
         private void F_REQ_ALARM_STATUS ( SplusExecutionContext __context__, ushort I )
             {
-            ushort J = 0;
+            ushort WAITLOOP = 0;
             
-            ushort VAR = 0;
-            
-            ushort VAR_0 = 0;
+            ushort MODULE = 0;
             
             
             __context__.SourceCodeLine = 2587;
-            J = (ushort) ( I ) ; 
             __context__.SourceCodeLine = 2592;
-            ; 
-            __context__.SourceCodeLine = 2592;
-            ; 
-            __context__.SourceCodeLine = 2592;
-            ; 
-            __context__.SourceCodeLine = 2592;
-            ; 
-            __context__.SourceCodeLine = 2592;
-            VAR_0 = (ushort) ( (ushort) ( ((J - 1) / (double) (2)) ) ) ; 
+            MODULE = (ushort) ( ((I - 1) / 2) ) ; 
             __context__.SourceCodeLine = 2593;
-            ; 
             __context__.SourceCodeLine = 2598;
-            _SplusNVRAM.RCVDID = (ushort) ( (BASEMODULEID  .UshortValue + VAR_0) ) ; 
+            _SplusNVRAM.RCVDID = (ushort) ( (BASEMODULEID  .UshortValue + MODULE) ) ; 
             __context__.SourceCodeLine = 2600;
             if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( _SplusNVRAM.IN_PROGRESS == 0 ))  ) ) 
                 {
                 __context__.SourceCodeLine = 2601;
-                SENDALARMREQUEST (  __context__ , ( _SplusNVRAM.PARAMETERSTFRB[ J ] ), (ushort)( 37 ), (ushort)( J )) ; 
+                SENDALARMREQUEST (  __context__ , ( _SplusNVRAM.PARAMETERSTFRB[ I ] ), (ushort)( 37 ), (ushort)( I )) ; 
                 }
             
             __context__.SourceCodeLine = 2602;
-            VAR = (ushort) ( 0 ) ; 
+            WAITLOOP = (ushort) ( 0 ) ; 
             __context__.SourceCodeLine = 2603;
-            ; 
             __context__.SourceCodeLine = 2607;
             while ( Functions.TestForTrue  ( ( Functions.BoolToInt ( (_SplusNVRAM.WAITFORALARMSTATUS > 0) ))  ) ) 
                 { 
                 __context__.SourceCodeLine = 2609;
                 Functions.Delay (  (int) ( 5 ) ) ; 
                 __context__.SourceCodeLine = 2610;
-                VAR = (ushort) ( (VAR + 1) ) ; 
+                WAITLOOP = (ushort) ( (WAITLOOP + 1) ) ; 
                 __context__.SourceCodeLine = 2611;
-                if ( Functions.TestForTrue  ( ( Functions.BoolToInt (Functions.TestForTrue ( Functions.BoolToInt ( VAR > 600 )) || Functions.TestForTrue( Functions.BoolToInt( Functions.Not( _SplusNVRAM.IN_PROGRESS == 0 ) )) && Functions.TestForTrue( 1 )) )  ) ) 
+                if ( Functions.TestForTrue  ( ( Functions.BoolToInt (Functions.TestForTrue ( Functions.BoolToInt ( WAITLOOP > 600 )) || Functions.TestForTrue( Functions.BoolToInt( Functions.Not( _SplusNVRAM.IN_PROGRESS == 0 ) ))) )  ) ) 
                     { 
                     __context__.SourceCodeLine = 2612;
                     break ; 
@@ -178,22 +161,21 @@ namespace UserModule_LANRERIX
             if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( _SplusNVRAM.IN_PROGRESS == 0 ))  ) ) 
                 {
                 __context__.SourceCodeLine = 2618;
-                SENDALARMREQUEST (  __context__ , ( _SplusNVRAM.PARAMETERSPTDETECTVOUTRB[ J ] ), (ushort)( 39 ), (ushort)( J )) ; 
+                SENDALARMREQUEST (  __context__ , ( _SplusNVRAM.PARAMETERSPTDETECTVOUTRB[ I ] ), (ushort)( 39 ), (ushort)( I )) ; 
                 }
             
             __context__.SourceCodeLine = 2619;
-            VAR = (ushort) ( 0 ) ; 
+            WAITLOOP = (ushort) ( 0 ) ; 
             __context__.SourceCodeLine = 2620;
-            ; 
             __context__.SourceCodeLine = 2624;
             while ( Functions.TestForTrue  ( ( Functions.BoolToInt ( (_SplusNVRAM.WAITFORALARMSTATUS > 0) ))  ) ) 
                 { 
                 __context__.SourceCodeLine = 2626;
                 Functions.Delay (  (int) ( 5 ) ) ; 
                 __context__.SourceCodeLine = 2627;
-                VAR = (ushort) ( (VAR + 1) ) ; 
+                WAITLOOP = (ushort) ( (WAITLOOP + 1) ) ; 
                 __context__.SourceCodeLine = 2628;
-                if ( Functions.TestForTrue  ( ( Functions.BoolToInt (Functions.TestForTrue ( Functions.BoolToInt ( VAR > 600 )) || Functions.TestForTrue( Functions.BoolToInt( Functions.Not( _SplusNVRAM.IN_PROGRESS == 0 ) )) && Functions.TestForTrue( 1 )) )  ) ) 
+                if ( Functions.TestForTrue  ( ( Functions.BoolToInt (Functions.TestForTrue ( Functions.BoolToInt ( WAITLOOP > 600 )) || Functions.TestForTrue( Functions.BoolToInt( Functions.Not( _SplusNVRAM.IN_PROGRESS == 0 ) ))) )  ) ) 
                     { 
                     __context__.SourceCodeLine = 2629;
                     break ; 
@@ -205,22 +187,21 @@ namespace UserModule_LANRERIX
             if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( _SplusNVRAM.IN_PROGRESS == 0 ))  ) ) 
                 {
                 __context__.SourceCodeLine = 2634;
-                SENDALARMREQUEST (  __context__ , ( _SplusNVRAM.PARAMETERSPTDETECTIOUTRB[ J ] ), (ushort)( 48 ), (ushort)( J )) ; 
+                SENDALARMREQUEST (  __context__ , ( _SplusNVRAM.PARAMETERSPTDETECTIOUTRB[ I ] ), (ushort)( 48 ), (ushort)( I )) ; 
                 }
             
             __context__.SourceCodeLine = 2635;
-            VAR = (ushort) ( 0 ) ; 
+            WAITLOOP = (ushort) ( 0 ) ; 
             __context__.SourceCodeLine = 2636;
-            ; 
             __context__.SourceCodeLine = 2640;
             while ( Functions.TestForTrue  ( ( Functions.BoolToInt ( (_SplusNVRAM.WAITFORALARMSTATUS > 0) ))  ) ) 
                 { 
                 __context__.SourceCodeLine = 2642;
                 Functions.Delay (  (int) ( 5 ) ) ; 
                 __context__.SourceCodeLine = 2643;
-                VAR = (ushort) ( (VAR + 1) ) ; 
+                WAITLOOP = (ushort) ( (WAITLOOP + 1) ) ; 
                 __context__.SourceCodeLine = 2644;
-                if ( Functions.TestForTrue  ( ( Functions.BoolToInt (Functions.TestForTrue ( Functions.BoolToInt ( VAR > 600 )) || Functions.TestForTrue( Functions.BoolToInt( Functions.Not( _SplusNVRAM.IN_PROGRESS == 0 ) )) && Functions.TestForTrue( 1 )) )  ) ) 
+                if ( Functions.TestForTrue  ( ( Functions.BoolToInt (Functions.TestForTrue ( Functions.BoolToInt ( WAITLOOP > 600 )) || Functions.TestForTrue( Functions.BoolToInt( Functions.Not( _SplusNVRAM.IN_PROGRESS == 0 ) ))) )  ) ) 
                     { 
                     __context__.SourceCodeLine = 2645;
                     break ; 
@@ -232,22 +213,21 @@ namespace UserModule_LANRERIX
             if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( _SplusNVRAM.IN_PROGRESS == 0 ))  ) ) 
                 {
                 __context__.SourceCodeLine = 2649;
-                SENDALARMREQUEST (  __context__ , ( _SplusNVRAM.PARAMETERSPTDETECTVINRB[ J ] ), (ushort)( 51 ), (ushort)( J )) ; 
+                SENDALARMREQUEST (  __context__ , ( _SplusNVRAM.PARAMETERSPTDETECTVINRB[ I ] ), (ushort)( 51 ), (ushort)( I )) ; 
                 }
             
             __context__.SourceCodeLine = 2650;
-            VAR = (ushort) ( 0 ) ; 
+            WAITLOOP = (ushort) ( 0 ) ; 
             __context__.SourceCodeLine = 2651;
-            ; 
             __context__.SourceCodeLine = 2656;
             while ( Functions.TestForTrue  ( ( Functions.BoolToInt ( (_SplusNVRAM.WAITFORALARMSTATUS > 0) ))  ) ) 
                 { 
                 __context__.SourceCodeLine = 2658;
                 Functions.Delay (  (int) ( 5 ) ) ; 
                 __context__.SourceCodeLine = 2659;
-                VAR = (ushort) ( (VAR + 1) ) ; 
+                WAITLOOP = (ushort) ( (WAITLOOP + 1) ) ; 
                 __context__.SourceCodeLine = 2660;
-                if ( Functions.TestForTrue  ( ( Functions.BoolToInt (Functions.TestForTrue ( Functions.BoolToInt ( VAR > 600 )) || Functions.TestForTrue( Functions.BoolToInt( Functions.Not( _SplusNVRAM.IN_PROGRESS == 0 ) )) && Functions.TestForTrue( 1 )) )  ) ) 
+                if ( Functions.TestForTrue  ( ( Functions.BoolToInt (Functions.TestForTrue ( Functions.BoolToInt ( WAITLOOP > 600 )) || Functions.TestForTrue( Functions.BoolToInt( Functions.Not( _SplusNVRAM.IN_PROGRESS == 0 ) ))) )  ) ) 
                     { 
                     __context__.SourceCodeLine = 2661;
                     return ; 
@@ -290,9 +270,9 @@ namespace UserModule_LANRERIX
             
             
             }
-            catch(System.Exception ErrIe)
+            catch(System.Exception e)
             {
-            ObjectCatchHandler(ErrIe);
+            ObjectCatchHandler(e);
             }
             finally
             {
@@ -373,9 +353,9 @@ namespace UserModule_LANRERIX
             
             
             }
-            catch(System.Exception ErrIe)
+            catch(System.Exception e)
             {
-            ObjectCatchHandler(ErrIe);
+            ObjectCatchHandler(e);
             }
             finally
             {
@@ -391,19 +371,19 @@ namespace UserModule_LANRERIX
             try
             {
             SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
-            ushort VAR = 0;
+            ushort INDEX = 0;
             
             
             __context__.SourceCodeLine = 2732;
-            VAR = (ushort) ( Functions.GetLastModifiedArrayIndex( __SignalEventArg__ ) ) ; 
+            INDEX = (ushort) ( Functions.GetLastModifiedArrayIndex( __SignalEventArg__ ) ) ; 
             __context__.SourceCodeLine = 2733;
-            F_REQ_STATUS (  __context__ , (ushort)( VAR )) ; 
+            F_REQ_STATUS (  __context__ , (ushort)( INDEX )) ; 
             
             
             }
-            catch(System.Exception ErrIe)
+            catch(System.Exception e)
             {
-            ObjectCatchHandler(ErrIe);
+            ObjectCatchHandler(e);
             }
             finally
             {
@@ -484,9 +464,9 @@ namespace UserModule_LANRERIX
             
             
             }
-            catch(System.Exception ErrIe)
+            catch(System.Exception e)
             {
-            ObjectCatchHandler(ErrIe);
+            ObjectCatchHandler(e);
             }
             finally
             {
@@ -553,9 +533,9 @@ namespace UserModule_LANRERIX
             
             
             }
-            catch(System.Exception ErrIe)
+            catch(System.Exception e)
             {
-            ObjectCatchHandler(ErrIe);
+            ObjectCatchHandler(e);
             }
             finally
             {
@@ -571,9 +551,9 @@ namespace UserModule_LANRERIX
             try
             {
             SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
-            ushort VAR = 0;
+            ushort INDEX = 0;
             
-            ushort VAR_0 = 0;
+            ushort NMODULEID = 0;
             
             
             __context__.SourceCodeLine = 2807;
@@ -582,15 +562,15 @@ namespace UserModule_LANRERIX
                 __context__.SourceCodeLine = 2809;
                 _SplusNVRAM.IN_PROGRESS = (ushort) ( 1 ) ; 
                 __context__.SourceCodeLine = 2811;
-                VAR = (ushort) ( Functions.GetLastModifiedArrayIndex( __SignalEventArg__ ) ) ; 
+                INDEX = (ushort) ( Functions.GetLastModifiedArrayIndex( __SignalEventArg__ ) ) ; 
                 __context__.SourceCodeLine = 2812;
-                VAR_0 = (ushort) ( (BASEMODULEID  .UshortValue + (VAR - 1)) ) ; 
+                NMODULEID = (ushort) ( (BASEMODULEID  .UshortValue + (INDEX - 1)) ) ; 
                 __context__.SourceCodeLine = 2818;
-                _SplusNVRAM.RCVDID = (ushort) ( VAR_0 ) ; 
+                _SplusNVRAM.RCVDID = (ushort) ( NMODULEID ) ; 
                 __context__.SourceCodeLine = 2819;
                 _SplusNVRAM.COMMANDTYPE = (ushort) ( 82 ) ; 
                 __context__.SourceCodeLine = 2821;
-                if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( VAR_0 == 0 ))  ) ) 
+                if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( NMODULEID == 0 ))  ) ) 
                     { 
                     __context__.SourceCodeLine = 2822;
                     _SplusNVRAM.STARTADDRESS__DOLLAR__  .UpdateValue ( "P\0\u0004\u0005"  ) ; 
@@ -599,7 +579,7 @@ namespace UserModule_LANRERIX
                 else 
                     {
                     __context__.SourceCodeLine = 2823;
-                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( VAR_0 == 1 ))  ) ) 
+                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( NMODULEID == 1 ))  ) ) 
                         { 
                         __context__.SourceCodeLine = 2824;
                         _SplusNVRAM.STARTADDRESS__DOLLAR__  .UpdateValue ( "P\0\u0014\u0005"  ) ; 
@@ -608,7 +588,7 @@ namespace UserModule_LANRERIX
                     else 
                         {
                         __context__.SourceCodeLine = 2825;
-                        if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( VAR_0 == 2 ))  ) ) 
+                        if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( NMODULEID == 2 ))  ) ) 
                             { 
                             __context__.SourceCodeLine = 2826;
                             _SplusNVRAM.STARTADDRESS__DOLLAR__  .UpdateValue ( "P\0$\u0005"  ) ; 
@@ -617,7 +597,7 @@ namespace UserModule_LANRERIX
                         else 
                             {
                             __context__.SourceCodeLine = 2827;
-                            if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( VAR_0 == 3 ))  ) ) 
+                            if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( NMODULEID == 3 ))  ) ) 
                                 { 
                                 __context__.SourceCodeLine = 2828;
                                 _SplusNVRAM.STARTADDRESS__DOLLAR__  .UpdateValue ( "P\04\u0005"  ) ; 
@@ -643,9 +623,9 @@ namespace UserModule_LANRERIX
             
             
             }
-            catch(System.Exception ErrIe)
+            catch(System.Exception e)
             {
-            ObjectCatchHandler(ErrIe);
+            ObjectCatchHandler(e);
             }
             finally
             {
