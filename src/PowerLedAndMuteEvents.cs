@@ -8,10 +8,10 @@ namespace UserModule_LANRERIX
     {
         private object PWRON_OnPush_6( object __EventInfo__ )
         {
-            SignalEventArgs __eArg__ = ( SignalEventArgs )__EventInfo__;
+            SignalEventArgs __SignalEventArg__ = ( SignalEventArgs )__EventInfo__;
             try
             {
-                SplusExecutionContext __context__ = SplusThreadStartCode( __eArg__ );
+                SplusExecutionContext __context__ = SplusThreadStartCode( __SignalEventArg__ );
                  
                 
                 ushort INDEX = 0;
@@ -26,7 +26,7 @@ namespace UserModule_LANRERIX
                     __context__.SourceCodeLine = 2851;
                     SYSTEMBUSY_FB  .Value = (ushort) ( 1 ) ; 
                     __context__.SourceCodeLine = 2854;
-                    INDEX = (ushort) ( Functions.GetLastModifiedArrayIndex( __eArg__ ) ) ; 
+                    INDEX = (ushort) ( Functions.GetLastModifiedArrayIndex( __SignalEventArg__ ) ) ; 
                     __context__.SourceCodeLine = 2855;
                     NMODULEID = (ushort) ( (BASEMODULEID  .UshortValue + (INDEX - 1)) ) ; 
                     __context__.SourceCodeLine = 2859;
@@ -92,16 +92,16 @@ namespace UserModule_LANRERIX
                 
             }
             catch(Exception e) { ObjectCatchHandler(e); }
-            finally { ObjectFinallyHandler( __eArg__ ); }
+            finally { ObjectFinallyHandler( __SignalEventArg__ ); }
             return this;
         }
 
         private object PWROFF_OnPush_7( object __EventInfo__ )
         {
-            SignalEventArgs __eArg__ = ( SignalEventArgs )__EventInfo__;
+            SignalEventArgs __SignalEventArg__ = ( SignalEventArgs )__EventInfo__;
             try
             {
-                SplusExecutionContext __context__ = SplusThreadStartCode( __eArg__ );
+                SplusExecutionContext __context__ = SplusThreadStartCode( __SignalEventArg__ );
                  
                 
                 ushort INDEX = 0;
@@ -116,7 +116,7 @@ namespace UserModule_LANRERIX
                     __context__.SourceCodeLine = 2890;
                     SYSTEMBUSY_FB  .Value = (ushort) ( 1 ) ; 
                     __context__.SourceCodeLine = 2892;
-                    INDEX = (ushort) ( Functions.GetLastModifiedArrayIndex( __eArg__ ) ) ; 
+                    INDEX = (ushort) ( Functions.GetLastModifiedArrayIndex( __SignalEventArg__ ) ) ; 
                     __context__.SourceCodeLine = 2893;
                     NMODULEID = (ushort) ( (BASEMODULEID  .UshortValue + (INDEX - 1)) ) ; 
                     __context__.SourceCodeLine = 2898;
@@ -182,16 +182,16 @@ namespace UserModule_LANRERIX
                 
             }
             catch(Exception e) { ObjectCatchHandler(e); }
-            finally { ObjectFinallyHandler( __eArg__ ); }
+            finally { ObjectFinallyHandler( __SignalEventArg__ ); }
             return this;
         }
 
         private object PWRTOGGLE_OnPush_8( object __EventInfo__ )
         {
-            SignalEventArgs __eArg__ = ( SignalEventArgs )__EventInfo__;
+            SignalEventArgs __SignalEventArg__ = ( SignalEventArgs )__EventInfo__;
             try
             {
-                SplusExecutionContext __context__ = SplusThreadStartCode( __eArg__ );
+                SplusExecutionContext __context__ = SplusThreadStartCode( __SignalEventArg__ );
                  
                 
                 ushort INDEX = 0;
@@ -206,7 +206,7 @@ namespace UserModule_LANRERIX
                     __context__.SourceCodeLine = 2932;
                     SYSTEMBUSY_FB  .Value = (ushort) ( 1 ) ; 
                     __context__.SourceCodeLine = 2934;
-                    INDEX = (ushort) ( Functions.GetLastModifiedArrayIndex( __eArg__ ) ) ; 
+                    INDEX = (ushort) ( Functions.GetLastModifiedArrayIndex( __SignalEventArg__ ) ) ; 
                     __context__.SourceCodeLine = 2935;
                     NMODULEID = (ushort) ( (BASEMODULEID  .UshortValue + (INDEX - 1)) ) ; 
                     __context__.SourceCodeLine = 2938;
@@ -285,16 +285,16 @@ namespace UserModule_LANRERIX
                 
             }
             catch(Exception e) { ObjectCatchHandler(e); }
-            finally { ObjectFinallyHandler( __eArg__ ); }
+            finally { ObjectFinallyHandler( __SignalEventArg__ ); }
             return this;
         }
 
         private object REQMUTESTATUS_OnPush_9( object __EventInfo__ )
         {
-            SignalEventArgs __eArg__ = ( SignalEventArgs )__EventInfo__;
+            SignalEventArgs __SignalEventArg__ = ( SignalEventArgs )__EventInfo__;
             try
             {
-                SplusExecutionContext __context__ = SplusThreadStartCode( __eArg__ );
+                SplusExecutionContext __context__ = SplusThreadStartCode( __SignalEventArg__ );
                  
                 
                 ushort INDEX = 0;
@@ -309,7 +309,7 @@ namespace UserModule_LANRERIX
                     __context__.SourceCodeLine = 2982;
                     SYSTEMBUSY_FB  .Value = (ushort) ( 1 ) ; 
                     __context__.SourceCodeLine = 2984;
-                    INDEX = (ushort) ( Functions.GetLastModifiedArrayIndex( __eArg__ ) ) ; 
+                    INDEX = (ushort) ( Functions.GetLastModifiedArrayIndex( __SignalEventArg__ ) ) ; 
                     __context__.SourceCodeLine = 2985;
                     NMODULEID = (ushort) ( (BASEMODULEID  .UshortValue + (INDEX - 1)) ) ; 
                     __context__.SourceCodeLine = 2988;
@@ -371,16 +371,16 @@ namespace UserModule_LANRERIX
                 
             }
             catch(Exception e) { ObjectCatchHandler(e); }
-            finally { ObjectFinallyHandler( __eArg__ ); }
+            finally { ObjectFinallyHandler( __SignalEventArg__ ); }
             return this;
         }
 
         private object LEDBLINK_OnPush_10( object __EventInfo__ )
         {
-            SignalEventArgs __eArg__ = ( SignalEventArgs )__EventInfo__;
+            SignalEventArgs __SignalEventArg__ = ( SignalEventArgs )__EventInfo__;
             try
             {
-                SplusExecutionContext __context__ = SplusThreadStartCode( __eArg__ );
+                SplusExecutionContext __context__ = SplusThreadStartCode( __SignalEventArg__ );
                  
                 
                 ushort INDEX = 0;
@@ -395,7 +395,7 @@ namespace UserModule_LANRERIX
                     __context__.SourceCodeLine = 3024;
                     SYSTEMBUSY_FB  .Value = (ushort) ( 1 ) ; 
                     __context__.SourceCodeLine = 3026;
-                    INDEX = (ushort) ( Functions.GetLastModifiedArrayIndex( __eArg__ ) ) ; 
+                    INDEX = (ushort) ( Functions.GetLastModifiedArrayIndex( __SignalEventArg__ ) ) ; 
                     __context__.SourceCodeLine = 3027;
                     NMODULEID = (ushort) ( (BASEMODULEID  .UshortValue + (INDEX - 1)) ) ; 
                     __context__.SourceCodeLine = 3029;
@@ -421,16 +421,16 @@ namespace UserModule_LANRERIX
                 
             }
             catch(Exception e) { ObjectCatchHandler(e); }
-            finally { ObjectFinallyHandler( __eArg__ ); }
+            finally { ObjectFinallyHandler( __SignalEventArg__ ); }
             return this;
         }
 
         private object CHMUTEYES_OnPush_11( object __EventInfo__ )
         {
-            SignalEventArgs __eArg__ = ( SignalEventArgs )__EventInfo__;
+            SignalEventArgs __SignalEventArg__ = ( SignalEventArgs )__EventInfo__;
             try
             {
-                SplusExecutionContext __context__ = SplusThreadStartCode( __eArg__ );
+                SplusExecutionContext __context__ = SplusThreadStartCode( __SignalEventArg__ );
                  
                 
                 ushort INDEX = 0;
@@ -443,7 +443,7 @@ namespace UserModule_LANRERIX
                     __context__.SourceCodeLine = 3055;
                     _SplusNVRAM.IN_PROGRESS = (ushort) ( 1 ) ; 
                     __context__.SourceCodeLine = 3057;
-                    INDEX = (ushort) ( Functions.GetLastModifiedArrayIndex( __eArg__ ) ) ; 
+                    INDEX = (ushort) ( Functions.GetLastModifiedArrayIndex( __SignalEventArg__ ) ) ; 
                     __context__.SourceCodeLine = 3061;
                     if ( Functions.TestForTrue  ( ( Functions.BoolToInt (_SplusNVRAM.INPUTENABLED[ (int)( INDEX ) ] == 0))  ) ) 
                         { 
@@ -545,7 +545,7 @@ namespace UserModule_LANRERIX
                 
             }
             catch(Exception e) { ObjectCatchHandler(e); }
-            finally { ObjectFinallyHandler( __eArg__ ); }
+            finally { ObjectFinallyHandler( __SignalEventArg__ ); }
             return this;
         }
     }
