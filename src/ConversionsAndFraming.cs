@@ -160,7 +160,7 @@ namespace UserModule_LANRERIX
             __context__.SourceCodeLine = 532;
             TEMP = (int) ( 0 ) ; 
             __context__.SourceCodeLine = 533;
-            TEMP1 = (ushort) ( 0 ) ; 
+            TEMP1 = (uint) ( 0 ) ; 
             __context__.SourceCodeLine = 534;
             FLOAT = (uint) ( 0 ) ; 
             __context__.SourceCodeLine = 535;
@@ -622,13 +622,13 @@ namespace UserModule_LANRERIX
             if ( Functions.TestForTrue  ( Functions.BoolToInt( _SplusNVRAM.TAG32 < 9999 ) ) ) 
                 { 
                 __context__.SourceCodeLine = 939;
-                _SplusNVRAM.TAG32 = (ushort) ( (ushort)( _SplusNVRAM.TAG32 + 1 ) ) ; 
+                _SplusNVRAM.TAG32 = (ushort) ( _SplusNVRAM.TAG32 + 1 ) ; 
                 } 
             
             else 
                 {
                 __context__.SourceCodeLine = 941;
-                _SplusNVRAM.TAG32 = (ushort) ( (ushort)( 1234 ) ) ; 
+                _SplusNVRAM.TAG32 = (ushort) ( 1234 ) ; 
                 }
             
             __context__.SourceCodeLine = 944;

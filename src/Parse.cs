@@ -481,7 +481,7 @@ namespace UserModule_LANRERIX
                         if ( Functions.TestForTrue  ( Functions.BoolToInt (_SplusNVRAM.WAITFORVOLUME  ==  1 ))  ) 
                             { 
                             __context__.SourceCodeLine = 1848;
-                            _SplusNVRAM.POSITION = (ushort) ( (ushort)Functions.Find( _SplusNVRAM.STARTADDRESS__DOLLAR__ , TOPARSE__DOLLAR__ ,  (int)( 1 ) ) ) ; 
+                            _SplusNVRAM.POSITION = (ushort) ( Functions.Find( _SplusNVRAM.STARTADDRESS__DOLLAR__ , TOPARSE__DOLLAR__ ,  (int)( 1 ) ) ) ; 
                             __context__.SourceCodeLine = 1849;
                             if ( Functions.TestForTrue  ( Functions.BoolToInt (_SplusNVRAM.POSITION  >  0 ))  ) 
                                 { 
@@ -509,7 +509,7 @@ namespace UserModule_LANRERIX
                             if ( Functions.TestForTrue  ( Functions.BoolToInt (_SplusNVRAM.WAITFORVOLUME  ==  2 ))  ) 
                                 { 
                                 __context__.SourceCodeLine = 1873;
-                                _SplusNVRAM.POSITION = (ushort) ( (ushort)Functions.Find( _SplusNVRAM.STARTADDRESS__DOLLAR__ , TOPARSE__DOLLAR__ ,  (int)( 1 ) ) ) ; 
+                                _SplusNVRAM.POSITION = (ushort) ( Functions.Find( _SplusNVRAM.STARTADDRESS__DOLLAR__ , TOPARSE__DOLLAR__ ,  (int)( 1 ) ) ) ; 
                                 __context__.SourceCodeLine = 1874;
                                 if ( Functions.TestForTrue  ( Functions.BoolToInt (_SplusNVRAM.POSITION  >  0 ))  ) 
                                     { 
@@ -537,7 +537,7 @@ namespace UserModule_LANRERIX
                                 if ( Functions.TestForTrue  ( Functions.BoolToInt (_SplusNVRAM.WAITFORVOLUME  ==  3 ))  ) 
                                     { 
                                     __context__.SourceCodeLine = 1900;
-                                    _SplusNVRAM.POSITION = (ushort) ( (ushort)Functions.Find( _SplusNVRAM.STARTADDRESS__DOLLAR__ , TOPARSE__DOLLAR__ ,  (int)( 1 ) ) ) ; 
+                                    _SplusNVRAM.POSITION = (ushort) ( Functions.Find( _SplusNVRAM.STARTADDRESS__DOLLAR__ , TOPARSE__DOLLAR__ ,  (int)( 1 ) ) ) ; 
                                     __context__.SourceCodeLine = 1901;
                                     if ( Functions.TestForTrue  ( Functions.BoolToInt (_SplusNVRAM.POSITION  >  0 ))  ) 
                                         { 
@@ -565,7 +565,7 @@ namespace UserModule_LANRERIX
                                     if ( Functions.TestForTrue  ( Functions.BoolToInt (_SplusNVRAM.WAITFORVOLUME  ==  4 ))  ) 
                                         { 
                                         __context__.SourceCodeLine = 1927;
-                                        _SplusNVRAM.POSITION = (ushort) ( (ushort)Functions.Find( _SplusNVRAM.STARTADDRESS__DOLLAR__ , TOPARSE__DOLLAR__ ,  (int)( 1 ) ) ) ; 
+                                        _SplusNVRAM.POSITION = (ushort) ( Functions.Find( _SplusNVRAM.STARTADDRESS__DOLLAR__ , TOPARSE__DOLLAR__ ,  (int)( 1 ) ) ) ; 
                                         __context__.SourceCodeLine = 1928;
                                         if ( Functions.TestForTrue  ( Functions.BoolToInt (_SplusNVRAM.POSITION  >  0 ))  ) 
                                             { 
@@ -593,7 +593,7 @@ namespace UserModule_LANRERIX
                                         if ( Functions.TestForTrue  ( Functions.BoolToInt (_SplusNVRAM.WAITFORVOLUME  ==  5 ))  ) 
                                             { 
                                             __context__.SourceCodeLine = 1953;
-                                            _SplusNVRAM.POSITION = (ushort) ( (ushort)Functions.Find( _SplusNVRAM.STARTADDRESS__DOLLAR__ , TOPARSE__DOLLAR__ ,  (int)( 1 ) ) ) ; 
+                                            _SplusNVRAM.POSITION = (ushort) ( Functions.Find( _SplusNVRAM.STARTADDRESS__DOLLAR__ , TOPARSE__DOLLAR__ ,  (int)( 1 ) ) ) ; 
                                             __context__.SourceCodeLine = 1954;
                                             if ( Functions.TestForTrue  ( Functions.BoolToInt (_SplusNVRAM.POSITION  >  0 ))  ) 
                                                 { 
@@ -621,7 +621,7 @@ namespace UserModule_LANRERIX
                                             if ( Functions.TestForTrue  ( Functions.BoolToInt (_SplusNVRAM.WAITFORVOLUME  ==  6 ))  ) 
                                                 { 
                                                 __context__.SourceCodeLine = 1979;
-                                                _SplusNVRAM.POSITION = (ushort) ( (ushort)Functions.Find( _SplusNVRAM.STARTADDRESS__DOLLAR__ , TOPARSE__DOLLAR__ ,  (int)( 1 ) ) ) ; 
+                                                _SplusNVRAM.POSITION = (ushort) ( Functions.Find( _SplusNVRAM.STARTADDRESS__DOLLAR__ , TOPARSE__DOLLAR__ ,  (int)( 1 ) ) ) ; 
                                                 __context__.SourceCodeLine = 1980;
                                                 if ( Functions.TestForTrue  ( Functions.BoolToInt (_SplusNVRAM.POSITION  >  0 ))  ) 
                                                     { 
@@ -649,7 +649,7 @@ namespace UserModule_LANRERIX
                                                 if ( Functions.TestForTrue  ( Functions.BoolToInt (_SplusNVRAM.WAITFORVOLUME  ==  7 ))  ) 
                                                     { 
                                                     __context__.SourceCodeLine = 2006;
-                                                    _SplusNVRAM.POSITION = (ushort) ( (ushort)Functions.Find( _SplusNVRAM.STARTADDRESS__DOLLAR__ , TOPARSE__DOLLAR__ ,  (int)( 1 ) ) ) ; 
+                                                    _SplusNVRAM.POSITION = (ushort) ( Functions.Find( _SplusNVRAM.STARTADDRESS__DOLLAR__ , TOPARSE__DOLLAR__ ,  (int)( 1 ) ) ) ; 
                                                     __context__.SourceCodeLine = 2007;
                                                     if ( Functions.TestForTrue  ( Functions.BoolToInt (_SplusNVRAM.POSITION  >  0 ))  ) 
                                                         { 
@@ -677,7 +677,7 @@ namespace UserModule_LANRERIX
                                                     if ( Functions.TestForTrue  ( Functions.BoolToInt (_SplusNVRAM.WAITFORVOLUME  ==  8 ))  ) 
                                                         { 
                                                         __context__.SourceCodeLine = 2033;
-                                                        _SplusNVRAM.POSITION = (ushort) ( (ushort)Functions.Find( _SplusNVRAM.STARTADDRESS__DOLLAR__ , TOPARSE__DOLLAR__ ,  (int)( 1 ) ) ) ; 
+                                                        _SplusNVRAM.POSITION = (ushort) ( Functions.Find( _SplusNVRAM.STARTADDRESS__DOLLAR__ , TOPARSE__DOLLAR__ ,  (int)( 1 ) ) ) ; 
                                                         __context__.SourceCodeLine = 2034;
                                                         if ( Functions.TestForTrue  ( Functions.BoolToInt (_SplusNVRAM.POSITION  >  0 ))  ) 
                                                             { 

@@ -61,7 +61,7 @@ namespace UserModule_LANRERIX
                 __context__.SourceCodeLine = 988;
                 CHANNELDISABLED [ I]  .Value = (ushort) ( 0 ) ; 
                 __context__.SourceCodeLine = 990;
-                MakeString ( VOLDB__DOLLAR__ [ I ] , "{0:d}dB", (object)_SplusNVRAM.VOLVALCHDB[ I ]) ; 
+                MakeString ( VOLDB__DOLLAR__ [ I ] , "{0:d}dB", _SplusNVRAM.VOLVALCHDB[ I ]) ; 
                 __context__.SourceCodeLine = 992;
                 if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( _SplusNVRAM.VOLVALCHDB [ I ] == Functions.ToSignedLongInteger( -(40) ) ))  ) ) 
                     { 
@@ -121,7 +121,7 @@ namespace UserModule_LANRERIX
                 if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( _SplusNVRAM.COMMANDTYPE == 82 ))  ) ) 
                     { 
                     __context__.SourceCodeLine = 1035;
-                    MakeString ( _SplusNVRAM.TOSEND__DOLLAR__ , "\u0002{0:d2}J{1}{2}{3}{4}", (object)(short)DEVICEID.Value, _SplusNVRAM.TAG32__DOLLAR__, Functions.Chr( (int)(_SplusNVRAM.COMMANDTYPE) ), _SplusNVRAM.STARTADDRESS__DOLLAR__, _SplusNVRAM.SIZE__DOLLAR__) ; 
+                    MakeString ( _SplusNVRAM.TOSEND__DOLLAR__ , "\u0002{0:d2}J{1}{2}{3}{4}", (short)DEVICEID.Value, _SplusNVRAM.TAG32__DOLLAR__, Functions.Chr( (int)(_SplusNVRAM.COMMANDTYPE) ), _SplusNVRAM.STARTADDRESS__DOLLAR__, _SplusNVRAM.SIZE__DOLLAR__) ; 
                     }
                 
                 else 
@@ -130,7 +130,7 @@ namespace UserModule_LANRERIX
                     if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( _SplusNVRAM.COMMANDTYPE == 87 ))  ) ) 
                         { 
                         __context__.SourceCodeLine = 1037;
-                        MakeString ( _SplusNVRAM.TOSEND__DOLLAR__ , "\u0002{0:d2}J{1}{2}{3}{4}{5}", (object)(short)DEVICEID.Value, _SplusNVRAM.TAG32__DOLLAR__, Functions.Chr( (int)(_SplusNVRAM.COMMANDTYPE) ), _SplusNVRAM.STARTADDRESS__DOLLAR__, _SplusNVRAM.SIZE__DOLLAR__, _SplusNVRAM.DATATOWRITE__DOLLAR__) ; 
+                        MakeString ( _SplusNVRAM.TOSEND__DOLLAR__ , "\u0002{0:d2}J{1}{2}{3}{4}{5}", (short)DEVICEID.Value, _SplusNVRAM.TAG32__DOLLAR__, Functions.Chr( (int)(_SplusNVRAM.COMMANDTYPE) ), _SplusNVRAM.STARTADDRESS__DOLLAR__, _SplusNVRAM.SIZE__DOLLAR__, _SplusNVRAM.DATATOWRITE__DOLLAR__) ; 
                         }
                     
                     else 
@@ -139,7 +139,7 @@ namespace UserModule_LANRERIX
                         if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( _SplusNVRAM.COMMANDTYPE == 90 ))  ) ) 
                             { 
                             __context__.SourceCodeLine = 1039;
-                            MakeString ( _SplusNVRAM.TOSEND__DOLLAR__ , "\u0002{0:d2}J{1}{2}", (object)(short)DEVICEID.Value, _SplusNVRAM.TAG32__DOLLAR__, _SplusNVRAM.TOSEND__DOLLAR__) ; 
+                            MakeString ( _SplusNVRAM.TOSEND__DOLLAR__ , "\u0002{0:d2}J{1}{2}", (short)DEVICEID.Value, _SplusNVRAM.TAG32__DOLLAR__, _SplusNVRAM.TOSEND__DOLLAR__) ; 
                             }
                         
                         else 
@@ -148,7 +148,7 @@ namespace UserModule_LANRERIX
                             if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( _SplusNVRAM.COMMANDTYPE == 67 ))  ) ) 
                                 { 
                                 __context__.SourceCodeLine = 1041;
-                                MakeString ( _SplusNVRAM.TOSEND__DOLLAR__ , "\u0002{0:d2}J{1}{2}{3}{4}", (object)(short)DEVICEID.Value, _SplusNVRAM.TAG32__DOLLAR__, Functions.Chr( (int)(_SplusNVRAM.COMMANDTYPE) ), _SplusNVRAM.STARTADDRESS__DOLLAR__, _SplusNVRAM.SIZE__DOLLAR__) ; 
+                                MakeString ( _SplusNVRAM.TOSEND__DOLLAR__ , "\u0002{0:d2}J{1}{2}{3}{4}", (short)DEVICEID.Value, _SplusNVRAM.TAG32__DOLLAR__, Functions.Chr( (int)(_SplusNVRAM.COMMANDTYPE) ), _SplusNVRAM.STARTADDRESS__DOLLAR__, _SplusNVRAM.SIZE__DOLLAR__) ; 
                                 }
                             
                             }
@@ -212,7 +212,7 @@ namespace UserModule_LANRERIX
         if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( _SplusNVRAM.COMMANDTYPE == 82 ))  ) ) 
             { 
             __context__.SourceCodeLine = 1078;
-            MakeString ( _SplusNVRAM.TOSEND__DOLLAR__ , "\u0002{0:d2}J{1}{2}{3}{4}", (object)(short)DEVICEID.Value, _SplusNVRAM.TAG32__DOLLAR__, Functions.Chr( (int)(_SplusNVRAM.COMMANDTYPE) ), _SplusNVRAM.STARTADDRESS__DOLLAR__, _SplusNVRAM.SIZE__DOLLAR__) ; 
+            MakeString ( _SplusNVRAM.TOSEND__DOLLAR__ , "\u0002{0:d2}J{1}{2}{3}{4}", (short)DEVICEID.Value, _SplusNVRAM.TAG32__DOLLAR__, Functions.Chr( (int)(_SplusNVRAM.COMMANDTYPE) ), _SplusNVRAM.STARTADDRESS__DOLLAR__, _SplusNVRAM.SIZE__DOLLAR__) ; 
             }
         
         else 
@@ -221,7 +221,7 @@ namespace UserModule_LANRERIX
             if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( _SplusNVRAM.COMMANDTYPE == 87 ))  ) ) 
                 { 
                 __context__.SourceCodeLine = 1080;
-                MakeString ( _SplusNVRAM.TOSEND__DOLLAR__ , "\u0002{0:d2}J{1}{2}{3}{4}{5}", (object)(short)DEVICEID.Value, _SplusNVRAM.TAG32__DOLLAR__, Functions.Chr( (int)(_SplusNVRAM.COMMANDTYPE) ), _SplusNVRAM.STARTADDRESS__DOLLAR__, _SplusNVRAM.SIZE__DOLLAR__, _SplusNVRAM.DATATOWRITE__DOLLAR__) ; 
+                MakeString ( _SplusNVRAM.TOSEND__DOLLAR__ , "\u0002{0:d2}J{1}{2}{3}{4}{5}", (short)DEVICEID.Value, _SplusNVRAM.TAG32__DOLLAR__, Functions.Chr( (int)(_SplusNVRAM.COMMANDTYPE) ), _SplusNVRAM.STARTADDRESS__DOLLAR__, _SplusNVRAM.SIZE__DOLLAR__, _SplusNVRAM.DATATOWRITE__DOLLAR__) ; 
                 }
             
             else 
@@ -230,7 +230,7 @@ namespace UserModule_LANRERIX
                 if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( _SplusNVRAM.COMMANDTYPE == 90 ))  ) ) 
                     { 
                     __context__.SourceCodeLine = 1082;
-                    MakeString ( _SplusNVRAM.TOSEND__DOLLAR__ , "\u0002{0:d2}J{1}{2}", (object)(short)DEVICEID.Value, _SplusNVRAM.TAG32__DOLLAR__, _SplusNVRAM.TOSEND__DOLLAR__) ; 
+                    MakeString ( _SplusNVRAM.TOSEND__DOLLAR__ , "\u0002{0:d2}J{1}{2}", (short)DEVICEID.Value, _SplusNVRAM.TAG32__DOLLAR__, _SplusNVRAM.TOSEND__DOLLAR__) ; 
                     }
                 
                 }
@@ -298,7 +298,7 @@ namespace UserModule_LANRERIX
         __context__.SourceCodeLine = 1133;
         MakeString ( _SplusNVRAM.DATATOWRITE__DOLLAR__ , "R{0}\u0003\0", _SplusNVRAM.STARTADDRESS__DOLLAR__) ; 
         __context__.SourceCodeLine = 1136;
-        MakeString ( _SplusNVRAM.TOSEND__DOLLAR__ , "\u0002{0:d2}J{1}{2}{3}{4}{5}{6}", (object)(short)DEVICEID.Value, _SplusNVRAM.TAG32__DOLLAR__, Functions.Chr( (int)(_SplusNVRAM.COMMANDTYPE) ), _SplusNVRAM.STARTADDRESS__DOLLAR__, _SplusNVRAM.SIZE__DOLLAR__, MAGIC , _SplusNVRAM.DATATOWRITE__DOLLAR__) ; 
+        MakeString ( _SplusNVRAM.TOSEND__DOLLAR__ , "\u0002{0:d2}J{1}{2}{3}{4}{5}{6}", (short)DEVICEID.Value, _SplusNVRAM.TAG32__DOLLAR__, Functions.Chr( (int)(_SplusNVRAM.COMMANDTYPE) ), _SplusNVRAM.STARTADDRESS__DOLLAR__, _SplusNVRAM.SIZE__DOLLAR__, MAGIC , _SplusNVRAM.DATATOWRITE__DOLLAR__) ; 
         __context__.SourceCodeLine = 1139;
         CHECKSUMFULL = (ushort) ( COMPUTECHECKSUM(  __context__ , _SplusNVRAM.TOSEND__DOLLAR__) ) ; 
         __context__.SourceCodeLine = 1141;
@@ -489,7 +489,7 @@ namespace UserModule_LANRERIX
         __context__.SourceCodeLine = 1265;
         SEND (  __context__ ) ; 
         __context__.SourceCodeLine = 1267;
-        Functions.Delay ( (ushort) ( 20 ) ) ; 
+        Functions.Delay ( (int) ( 20 ) ) ; 
         __context__.SourceCodeLine = 1269;
         
         }
@@ -544,7 +544,7 @@ namespace UserModule_LANRERIX
         while ( Functions.TestForTrue  ( ( Functions.BoolToInt( (_SplusNVRAM.WAITFORVOLUME > 0) ))  ) ) 
             { 
             __context__.SourceCodeLine = 1333;
-            Functions.Delay ( (ushort) ( 10 ) ) ; 
+            Functions.Delay ( (int) ( 10 ) ) ; 
             __context__.SourceCodeLine = 1334;
             WAITLOOP = (ushort) ( (WAITLOOP + 1) ) ; 
             __context__.SourceCodeLine = 1335;

@@ -30,13 +30,13 @@ namespace UserModule_LANRERIX
             __context__.SourceCodeLine = 1378;
             VALUE = (uint)( COMPUTEADDRESSLONG( __context__ , (ushort)( MODULEID ) , (uint)( OFFSET ) ) ) ; 
             __context__.SourceCodeLine = 1380;
-            BYTE1 = (ushort)( ((ushort)( 255UL )) & ((ushort)( VALUE )) ) ; 
+            BYTE1 = (ushort) ( VALUE & 255 ) ; 
             __context__.SourceCodeLine = 1381;
-            BYTE2 = (ushort)( ((ushort)( 255UL )) & ((ushort)( VALUE >> 8 )) ) ; 
+            BYTE2 = (ushort) ( (VALUE >> 8) & 255 ) ; 
             __context__.SourceCodeLine = 1382;
-            BYTE3 = (ushort)( ((ushort)( 255UL )) & ((ushort)( VALUE >> 16 )) ) ; 
+            BYTE3 = (ushort) ( (VALUE >> 16) & 255 ) ; 
             __context__.SourceCodeLine = 1383;
-            BYTE4 = (ushort)( ((ushort)( 255UL )) & ((ushort)( VALUE >> 24 )) ) ; 
+            BYTE4 = (ushort) ( (VALUE >> 24) & 255 ) ; 
             __context__.SourceCodeLine = 1385;
             __context__.SourceCodeLine = 1389;
             RETSTRING  .UpdateValue ( Functions.Chr (  (int) ( BYTE1 ) )  +Functions.Chr (  (int) ( BYTE2 ) )  + Functions.Chr (  (int) ( BYTE3 ) )  + Functions.Chr (  (int) ( BYTE4 ) )  ) ; 
