@@ -10,7 +10,7 @@ namespace UserModule_LANRERIX
             { 
             ushort POSIZIONE = 0;
             
-            ushort COMANDO = 0;
+            ushort CHANNEL = 0;
             
             ushort PARSERVALUE1 = 0;
             
@@ -731,29 +731,29 @@ namespace UserModule_LANRERIX
                             if ( Functions.TestForTrue  ( Functions.BoolToInt ( Byte( TOPARSE__DOLLAR__ ,  (int)( POSIZIONE ) ) == 37 ))  ) 
                                 { 
                                 __context__.SourceCodeLine = 2099;
-                                COMANDO = (ushort) ( Byte( TOPARSE__DOLLAR__ , (int)( (POSIZIONE + 1) ) ) ) ; 
+                                CHANNEL = (ushort) ( Byte( TOPARSE__DOLLAR__ , (int)( (POSIZIONE + 1) ) ) ) ; 
                                 __context__.SourceCodeLine = 2100;
                                 __context__.SourceCodeLine = 2104;
-                                if ( Functions.TestForTrue  ( Functions.BoolToInt (COMANDO == 1 ))  ) 
+                                if ( Functions.TestForTrue  ( Functions.BoolToInt (CHANNEL == 1 ))  ) 
                                     { 
                                     __context__.SourceCodeLine = 2106;
-                                    COMANDO = (ushort) ( (_SplusNVRAM.RCVDID * 2) + 1 ) ; 
+                                    CHANNEL = (ushort) ( (_SplusNVRAM.RCVDID * 2) + 1 ) ; 
                                     } 
                                 
                                 else 
                                     {
                                     __context__.SourceCodeLine = 2108;
-                                    if ( Functions.TestForTrue  ( Functions.BoolToInt (COMANDO == 2 ))  ) 
+                                    if ( Functions.TestForTrue  ( Functions.BoolToInt (CHANNEL == 2 ))  ) 
                                         { 
                                         __context__.SourceCodeLine = 2110;
-                                        COMANDO = (ushort) ( (_SplusNVRAM.RCVDID * 2) + 2 ) ; 
+                                        CHANNEL = (ushort) ( (_SplusNVRAM.RCVDID * 2) + 2 ) ; 
                                         } 
                                     
                                     }
                                 
                                 __context__.SourceCodeLine = 2113;
                                 __context__.SourceCodeLine = 2116;
-                                _SplusNVRAM.PARAMETERSTFRB[ (int)( COMANDO ) ]  .UpdateValue ( Functions.Mid ( TOPARSE__DOLLAR__ ,  (int)( (POSIZIONE + 4) ) ,  (int)( 2 ) )  ) ; 
+                                _SplusNVRAM.PARAMETERSTFRB[ (int)( CHANNEL ) ]  .UpdateValue ( Functions.Mid ( TOPARSE__DOLLAR__ ,  (int)( (POSIZIONE + 4) ) ,  (int)( 2 ) )  ) ; 
                                 __context__.SourceCodeLine = 2117;
                                 } 
                             
@@ -763,29 +763,29 @@ namespace UserModule_LANRERIX
                                 if ( Functions.TestForTrue  ( Functions.BoolToInt ( Byte( TOPARSE__DOLLAR__ ,  (int)( POSIZIONE ) ) == 39 ))  ) 
                                     { 
                                     __context__.SourceCodeLine = 2125;
-                                    COMANDO = (ushort) ( Byte( TOPARSE__DOLLAR__ , (int)( (POSIZIONE + 1) ) ) ) ; 
+                                    CHANNEL = (ushort) ( Byte( TOPARSE__DOLLAR__ , (int)( (POSIZIONE + 1) ) ) ) ; 
                                     __context__.SourceCodeLine = 2126;
                                     __context__.SourceCodeLine = 2129;
-                                    if ( Functions.TestForTrue  ( Functions.BoolToInt (COMANDO == 1 ))  ) 
+                                    if ( Functions.TestForTrue  ( Functions.BoolToInt (CHANNEL == 1 ))  ) 
                                         { 
                                         __context__.SourceCodeLine = 2131;
-                                        COMANDO = (ushort) ( (_SplusNVRAM.RCVDID * 2) + 1 ) ; 
+                                        CHANNEL = (ushort) ( (_SplusNVRAM.RCVDID * 2) + 1 ) ; 
                                         } 
                                     
                                     else 
                                         {
                                         __context__.SourceCodeLine = 2133;
-                                        if ( Functions.TestForTrue  ( Functions.BoolToInt (COMANDO == 2 ))  ) 
+                                        if ( Functions.TestForTrue  ( Functions.BoolToInt (CHANNEL == 2 ))  ) 
                                             { 
                                             __context__.SourceCodeLine = 2135;
-                                            COMANDO = (ushort) ( (_SplusNVRAM.RCVDID * 2) + 2 ) ; 
+                                            CHANNEL = (ushort) ( (_SplusNVRAM.RCVDID * 2) + 2 ) ; 
                                             } 
                                         
                                         }
                                     
                                     __context__.SourceCodeLine = 2137;
                                     __context__.SourceCodeLine = 2140;
-                                    _SplusNVRAM.PARAMETERSPTDETECTVOUTRB[ (int)( COMANDO ) ]  .UpdateValue ( Functions.Mid ( TOPARSE__DOLLAR__ ,  (int)( (POSIZIONE + 4) ) ,  (int)( 2 ) )  ) ; 
+                                    _SplusNVRAM.PARAMETERSPTDETECTVOUTRB[ (int)( CHANNEL ) ]  .UpdateValue ( Functions.Mid ( TOPARSE__DOLLAR__ ,  (int)( (POSIZIONE + 4) ) ,  (int)( 2 ) )  ) ; 
                                     __context__.SourceCodeLine = 2141;
                                     } 
                                 
@@ -795,29 +795,29 @@ namespace UserModule_LANRERIX
                                     if ( Functions.TestForTrue  ( Functions.BoolToInt ( Byte( TOPARSE__DOLLAR__ ,  (int)( POSIZIONE ) ) == 48 ))  ) 
                                         { 
                                         __context__.SourceCodeLine = 2149;
-                                        COMANDO = (ushort) ( Byte( TOPARSE__DOLLAR__ , (int)( (POSIZIONE + 1) ) ) ) ; 
+                                        CHANNEL = (ushort) ( Byte( TOPARSE__DOLLAR__ , (int)( (POSIZIONE + 1) ) ) ) ; 
                                         __context__.SourceCodeLine = 2151;
                                         __context__.SourceCodeLine = 2155;
-                                        if ( Functions.TestForTrue  ( Functions.BoolToInt (COMANDO == 1 ))  ) 
+                                        if ( Functions.TestForTrue  ( Functions.BoolToInt (CHANNEL == 1 ))  ) 
                                             { 
                                             __context__.SourceCodeLine = 2157;
-                                            COMANDO = (ushort) ( (_SplusNVRAM.RCVDID * 2) + 1 ) ; 
+                                            CHANNEL = (ushort) ( (_SplusNVRAM.RCVDID * 2) + 1 ) ; 
                                             } 
                                         
                                         else 
                                             {
                                             __context__.SourceCodeLine = 2159;
-                                            if ( Functions.TestForTrue  ( Functions.BoolToInt (COMANDO == 2 ))  ) 
+                                            if ( Functions.TestForTrue  ( Functions.BoolToInt (CHANNEL == 2 ))  ) 
                                                 { 
                                                 __context__.SourceCodeLine = 2161;
-                                                COMANDO = (ushort) ( (_SplusNVRAM.RCVDID * 2) + 2 ) ; 
+                                                CHANNEL = (ushort) ( (_SplusNVRAM.RCVDID * 2) + 2 ) ; 
                                                 } 
                                             
                                             }
                                         
                                         __context__.SourceCodeLine = 2164;
                                         __context__.SourceCodeLine = 2168;
-                                        _SplusNVRAM.PARAMETERSPTDETECTIOUTRB[ (int)( COMANDO ) ]  .UpdateValue ( Functions.Mid ( TOPARSE__DOLLAR__ ,  (int)( (POSIZIONE + 4) ) ,  (int)( 2 ) )  ) ; 
+                                        _SplusNVRAM.PARAMETERSPTDETECTIOUTRB[ (int)( CHANNEL ) ]  .UpdateValue ( Functions.Mid ( TOPARSE__DOLLAR__ ,  (int)( (POSIZIONE + 4) ) ,  (int)( 2 ) )  ) ; 
                                         __context__.SourceCodeLine = 2168;
                                         __context__.SourceCodeLine = 2169;
                                         } 
@@ -828,29 +828,29 @@ namespace UserModule_LANRERIX
                                         if ( Functions.TestForTrue  ( Functions.BoolToInt ( Byte( TOPARSE__DOLLAR__ ,  (int)( POSIZIONE ) ) == 51 ))  ) 
                                             { 
                                             __context__.SourceCodeLine = 2177;
-                                            COMANDO = (ushort) ( Byte( TOPARSE__DOLLAR__ , (int)( (POSIZIONE + 1) ) ) ) ; 
+                                            CHANNEL = (ushort) ( Byte( TOPARSE__DOLLAR__ , (int)( (POSIZIONE + 1) ) ) ) ; 
                                             __context__.SourceCodeLine = 2178;
                                             __context__.SourceCodeLine = 2182;
-                                            if ( Functions.TestForTrue  ( Functions.BoolToInt (COMANDO == 1 ))  ) 
+                                            if ( Functions.TestForTrue  ( Functions.BoolToInt (CHANNEL == 1 ))  ) 
                                                 { 
                                                 __context__.SourceCodeLine = 2184;
-                                                COMANDO = (ushort) ( (_SplusNVRAM.RCVDID * 2) + 1 ) ; 
+                                                CHANNEL = (ushort) ( (_SplusNVRAM.RCVDID * 2) + 1 ) ; 
                                                 } 
                                             
                                             else 
                                                 {
                                                 __context__.SourceCodeLine = 2186;
-                                                if ( Functions.TestForTrue  ( Functions.BoolToInt (COMANDO == 2 ))  ) 
+                                                if ( Functions.TestForTrue  ( Functions.BoolToInt (CHANNEL == 2 ))  ) 
                                                     { 
                                                     __context__.SourceCodeLine = 2188;
-                                                    COMANDO = (ushort) ( (_SplusNVRAM.RCVDID * 2) + 2 ) ; 
+                                                    CHANNEL = (ushort) ( (_SplusNVRAM.RCVDID * 2) + 2 ) ; 
                                                     } 
                                                 
                                                 }
                                             
                                             __context__.SourceCodeLine = 2191;
                                             __context__.SourceCodeLine = 2194;
-                                            _SplusNVRAM.PARAMETERSPTDETECTVINRB[ (int)( COMANDO ) ]  .UpdateValue ( Functions.Mid ( TOPARSE__DOLLAR__ ,  (int)( (POSIZIONE + 4) ) ,  (int)( 2 ) )  ) ; 
+                                            _SplusNVRAM.PARAMETERSPTDETECTVINRB[ (int)( CHANNEL ) ]  .UpdateValue ( Functions.Mid ( TOPARSE__DOLLAR__ ,  (int)( (POSIZIONE + 4) ) ,  (int)( 2 ) )  ) ; 
                                             __context__.SourceCodeLine = 2194;
                                             __context__.SourceCodeLine = 2195;
                                             } 
@@ -875,7 +875,7 @@ namespace UserModule_LANRERIX
                         __context__.SourceCodeLine = 2237;
                         __context__.SourceCodeLine = 2252;
                         __context__.SourceCodeLine = 2255;
-                        COMANDO = (ushort) ( (_SplusNVRAM.WAITFORALARMSTATUS >> 8) & 255 ) ; 
+                        CHANNEL = (ushort) ( (_SplusNVRAM.WAITFORALARMSTATUS >> 8) & 255 ) ; 
                         __context__.SourceCodeLine = 2257;
                         __context__.SourceCodeLine = 2261;
                         if ( Functions.TestForTrue  ( Functions.BoolToInt ( (_SplusNVRAM.WAITFORALARMSTATUS & 255) == 37 ))  ) 
@@ -883,7 +883,7 @@ namespace UserModule_LANRERIX
                             __context__.SourceCodeLine = 2265;
                             _SplusNVRAM.MASKALARMS = (ushort) ( 1 ) ; 
                             __context__.SourceCodeLine = 2266;
-                            _SplusNVRAM.MASKALARMS = (ushort) ( (_SplusNVRAM.MASKALARMS << (COMANDO - 1)) ) ; 
+                            _SplusNVRAM.MASKALARMS = (ushort) ( (_SplusNVRAM.MASKALARMS << (CHANNEL - 1)) ) ; 
                             __context__.SourceCodeLine = 2268;
                             __context__.SourceCodeLine = 2272;
                             if ( Functions.TestForTrue  ( Functions.BoolToInt (CHECKALARMSTATUSRESPONSE( __context__ , TOPARSE__DOLLAR__ ) == 1 ))  ) 
@@ -913,7 +913,7 @@ namespace UserModule_LANRERIX
                                 __context__.SourceCodeLine = 2290;
                                 _SplusNVRAM.MASKALARMS = (ushort) ( 1 ) ; 
                                 __context__.SourceCodeLine = 2291;
-                                _SplusNVRAM.MASKALARMS = (ushort) ( (_SplusNVRAM.MASKALARMS << (COMANDO - 1)) ) ; 
+                                _SplusNVRAM.MASKALARMS = (ushort) ( (_SplusNVRAM.MASKALARMS << (CHANNEL - 1)) ) ; 
                                 __context__.SourceCodeLine = 2292;
                                 __context__.SourceCodeLine = 2296;
                                 if ( Functions.TestForTrue  ( Functions.BoolToInt (CHECKALARMSTATUSRESPONSE( __context__ , TOPARSE__DOLLAR__ ) == 1 ))  ) 
@@ -943,7 +943,7 @@ namespace UserModule_LANRERIX
                                     __context__.SourceCodeLine = 2314;
                                     _SplusNVRAM.MASKALARMS = (ushort) ( 1 ) ; 
                                     __context__.SourceCodeLine = 2315;
-                                    _SplusNVRAM.MASKALARMS = (ushort) ( (_SplusNVRAM.MASKALARMS << (COMANDO - 1)) ) ; 
+                                    _SplusNVRAM.MASKALARMS = (ushort) ( (_SplusNVRAM.MASKALARMS << (CHANNEL - 1)) ) ; 
                                     __context__.SourceCodeLine = 2316;
                                     __context__.SourceCodeLine = 2320;
                                     if ( Functions.TestForTrue  ( Functions.BoolToInt (CHECKALARMSTATUSRESPONSE( __context__ , TOPARSE__DOLLAR__ ) == 1 ))  ) 
@@ -973,7 +973,7 @@ namespace UserModule_LANRERIX
                                         __context__.SourceCodeLine = 2336;
                                         _SplusNVRAM.MASKALARMS = (ushort) ( 1 ) ; 
                                         __context__.SourceCodeLine = 2337;
-                                        _SplusNVRAM.MASKALARMS = (ushort) ( (_SplusNVRAM.MASKALARMS << (COMANDO - 1)) ) ; 
+                                        _SplusNVRAM.MASKALARMS = (ushort) ( (_SplusNVRAM.MASKALARMS << (CHANNEL - 1)) ) ; 
                                         __context__.SourceCodeLine = 2338;
                                         __context__.SourceCodeLine = 2342;
                                         if ( Functions.TestForTrue  ( Functions.BoolToInt (CHECKALARMSTATUSRESPONSE( __context__ , TOPARSE__DOLLAR__ ) == 1 ))  ) 
