@@ -362,7 +362,9 @@ namespace UserModule_LANRERIX
                             __context__.SourceCodeLine = 4303;
                             SYSTEMBUSY_FB.Value = (ushort) ( _SplusNVRAM.IN_PROGRESS ) ; 
                             __context__.SourceCodeLine = 4304;
-                            break ; 
+                            _SplusNVRAM.PRESETSAVE = (ushort) ( 0 ) ; 
+                            __context__.SourceCodeLine = 4305;
+                            Functions.TerminateEvent ( ) ; 
                             } 
                         
                         } 
