@@ -260,8 +260,6 @@ namespace UserModule_LANRERIX
                     _SplusNVRAM.WAITFORRESPONSE = (ushort)(0);
                     __context__.SourceCodeLine = 4653;
                     CONNSTATUS__DOLLAR__.UpdateValue("Link OK");
-                    __context__.SourceCodeLine = 4654;
-                    _SplusNVRAM.RECEIVED__DOLLAR__.UpdateValue(Functions.Gather("\x03", RX__DOLLAR__));
                     __context__.SourceCodeLine = 4655;
                     if (Functions.TestForTrue(Functions.Not(_SplusNVRAM.WAITING)))
                     {
@@ -271,6 +269,8 @@ namespace UserModule_LANRERIX
                         CreateWait("WAITER", 500, WAITER_Callback);
                     }
 
+                    __context__.SourceCodeLine = 4667;
+                    _SplusNVRAM.RECEIVED__DOLLAR__.UpdateValue(Functions.Gather("\x03", RX__DOLLAR__));
                     __context__.SourceCodeLine = 4668;
                     CancelWait("WAITER");
                     __context__.SourceCodeLine = 4669;
