@@ -71,7 +71,7 @@ namespace UserModule_LANRERIX
                         } 
                     
                     __context__.SourceCodeLine = 4089;
-                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( WAITLOOP < 600 ) ) ) ) 
+                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( WAITLOOP <= 600 ) ) ) ) 
                         { 
                         __context__.SourceCodeLine = 4091;
                         _SplusNVRAM.WAITFORPRESETADDRESS = (ushort) ( PRESETINDEX ) ; 
@@ -106,7 +106,7 @@ namespace UserModule_LANRERIX
                             } 
                         
                         __context__.SourceCodeLine = 4119;
-                        if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( WAITLOOP < 600 ) ) ) ) 
+                        if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( WAITLOOP <= 600 ) ) ) ) 
                             { 
                             __context__.SourceCodeLine = 4121;
                             _SplusNVRAM.RCVDID = (ushort) ( (BASEMODULEID  .UshortValue + 2) ) ; 
@@ -214,7 +214,7 @@ namespace UserModule_LANRERIX
                         } 
                     
                     __context__.SourceCodeLine = 4195;
-                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( WAITLOOP < 600 ) ) ) ) 
+                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( WAITLOOP <= 600 ) ) ) ) 
                         { 
                         __context__.SourceCodeLine = 4197;
                         _SplusNVRAM.WAITFORPRESETADDRESS = (ushort) ( PRESETINDEX ) ; 
@@ -249,7 +249,7 @@ namespace UserModule_LANRERIX
                             } 
                         
                         __context__.SourceCodeLine = 4225;
-                        if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( WAITLOOP < 600 ) ) ) ) 
+                        if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( WAITLOOP <= 600 ) ) ) ) 
                             { 
                             __context__.SourceCodeLine = 4227;
                             _SplusNVRAM.RCVDID = (ushort) ( (BASEMODULEID  .UshortValue + 3) ) ; 
@@ -478,7 +478,7 @@ namespace UserModule_LANRERIX
                         } 
                     
                     __context__.SourceCodeLine = 4406;
-                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( WAITLOOP < 600 ) ) ) ) 
+                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( WAITLOOP <= 600 ) ) ) ) 
                         { 
                         __context__.SourceCodeLine = 4409;
                         _SplusNVRAM.COMMANDTYPE = (ushort) ( 'W' ) ; 

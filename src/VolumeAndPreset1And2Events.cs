@@ -725,7 +725,7 @@ namespace UserModule_LANRERIX
                         } 
                     
                     __context__.SourceCodeLine = 3875;
-                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( WAITLOOP < 600 ) )  ) ) 
+                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( WAITLOOP <= 600 ) )  ) ) 
                         { 
                         __context__.SourceCodeLine = 3877;
                         _SplusNVRAM.WAITFORPRESETADDRESS = (ushort) ( PRESETINDEX ) ; 
@@ -761,7 +761,7 @@ namespace UserModule_LANRERIX
                             } 
                         
                         __context__.SourceCodeLine = 3905;
-                        if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( WAITLOOP < 600 ) )  ) ) 
+                        if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( WAITLOOP <= 600 ) )  ) ) 
                             { 
                             __context__.SourceCodeLine = 3907;
                             _SplusNVRAM.RCVDID = (ushort) ( BASEMODULEID  .UshortValue ) ; 
@@ -869,7 +869,7 @@ namespace UserModule_LANRERIX
                         } 
                     
                     __context__.SourceCodeLine = 3982;
-                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( WAITLOOP < 600 ) )  ) ) 
+                    if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( WAITLOOP <= 600 ) )  ) ) 
                         { 
                         __context__.SourceCodeLine = 3984;
                         _SplusNVRAM.WAITFORPRESETADDRESS = (ushort) ( PRESETINDEX ) ; 
@@ -905,7 +905,7 @@ namespace UserModule_LANRERIX
                             } 
                         
                         __context__.SourceCodeLine = 4012;
-                        if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( WAITLOOP < 600 ) )  ) ) 
+                        if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( WAITLOOP <= 600 ) )  ) ) 
                             { 
                             __context__.SourceCodeLine = 4014;
                             _SplusNVRAM.RCVDID = (ushort) ( (BASEMODULEID  .UshortValue + 1) ) ; 
