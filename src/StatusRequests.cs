@@ -561,6 +561,8 @@ namespace UserModule_LANRERIX
                 { 
                 __context__.SourceCodeLine = 2809;
                 _SplusNVRAM.IN_PROGRESS = (ushort) ( 1 ) ; 
+                __context__.SourceCodeLine = 2810;
+                SYSTEMBUSY_FB  .Value = (ushort) ( 1 ) ; 
                 __context__.SourceCodeLine = 2811;
                 INDEX = (ushort) ( Functions.GetLastModifiedArrayIndex( __SignalEventArg__ ) ) ; 
                 __context__.SourceCodeLine = 2812;
