@@ -45,7 +45,7 @@ namespace UserModule_LANRERIX
                 __context__.SourceCodeLine = 420;
                 AUX_DB2 = (uint)( _SplusNVRAM.DBTABLE[ DB_INDEX ] .LINEAR ) ; 
                 __context__.SourceCodeLine = 422;
-                if ( Functions.TestForTrue ( Functions.BoolToInt(Functions.TestForTrue  ( Functions.TestForTrue( Functions.BoolToInt((AUX_DB >= DB_VALUE_POSITIVE)) ) && Functions.TestForTrue  ( Functions.BoolToInt((AUX_DB2 < DB_VALUE_POSITIVE)) )  ) )) ) 
+                if ( Functions.TestForTrue ( Functions.BoolToInt(Functions.TestForTrue  ( Functions.TestForTrue( Functions.BoolToInt((AUX_DB >= DB_VALUE_POSITIVE)) ) && Functions.TestForTrue  ( Functions.BoolToInt((AUX_DB2 <= DB_VALUE_POSITIVE)) )  ) )) ) 
                     { 
                     __context__.SourceCodeLine = 424;
                     if ( Functions.TestForTrue ( Functions.BoolToInt( (uint)( AUX_DB - DB_VALUE_POSITIVE ) > (uint)( DB_VALUE_POSITIVE - AUX_DB2 ))) ) 
